@@ -1,0 +1,301 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+using System.Data;
+using System.Data.SQLite;
+
+namespace PlanToDo
+{
+	public partial class frmExportCSV : Form
+	{
+		/// <summary>
+		/// 出力範囲
+		/// true:全件出力
+		/// false:指定IDのみ出力
+		/// </summary>
+		private bool m = true;
+
+		/// <summary>
+		/// ファイル名
+		/// </summary>
+		private string fName;
+
+		/// <summary>
+		/// SeachDTID
+		/// </summary>
+		private int sID;
+
+		/// <summary>
+		/// public property to m
+		/// </summary>
+		public bool fMain
+		{
+			set { this.m = value; }
+		}
+
+		/// <summary>
+		/// public property to fName
+		/// </summary>
+		public string ffilename
+		{
+			set { this.fName = value; }
+		}
+
+		/// <summary>
+		/// public property to sID
+		/// </summary>
+		public int fsID
+		{
+			set { this.sID = value; }
+		}
+
+
+		/// <summary>
+		/// コンストラクタ
+		/// </summary>
+		public frmExportCSV()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// [参照]ボタン（ファイル名の入力）
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void btnファイル名検索_Click(object sender, EventArgs e)
+		{
+			if (m)
+			{
+				saveFileDialog1.FileName = "PlanToDo_toCSV_AllData.csv";
+			}
+			else
+			{
+				saveFileDialog1.FileName = fName;
+			}
+
+			//ダイアログを表示するフォルダを指定する
+			saveFileDialog1.InitialDirectory =
+				Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+
+			//[ファイルの種類]に表示される選択肢を指定する
+			//指定しないとすべてのファイルが表示される
+			saveFileDialog1.Filter =
+			    "csvファイル(*.csv)|*.csv";
+
+			//タイトルを設定する
+			saveFileDialog1.Title =
+				"保存するcsvファイルを指定して下さい。";
+
+			//上書き確認を表示しない
+			saveFileDialog1.OverwritePrompt = false;
+			saveFileDialog1.ShowDialog();
+
+			txtエクスポートファイル名.Text = saveFileDialog1.FileName;
+			saveFileDialog1.Dispose();
+		}
+
+		/// <summary>
+		/// CSVデータテーブル作成
+		/// </summary>
+		private void CSVデータテーブル作成()
+		{
+			string strSQL = "";
+			//全件出力モードでは全データ、それ以外は特定IDのみを出力
+
+			SQLiteConnection cn4 = new SQLiteConnection();
+			cn4.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
+			cn4.Open();
+			if (m)
+			{
+				strSQL = "SELECT * FROM TODOリスト ORDER BY 登録日, No, ID";
+			}
+			else
+			{
+				strSQL = "SELECT * FROM TODOリスト WHERE ID = " + sID;
+			}
+			SQLiteDataAdapter da4 = new SQLiteDataAdapter(strSQL, cn4);
+			DataSet ds4 = new DataSet();
+			DataTable dt4 = new DataTable();
+			da4.Fill(ds4, "M");
+			dt4 = ds4.Tables["M"];
+
+			if (dt4.Rows.Count > 0)
+			{
+				#region メインTable
+
+				DataRow dr4 = null;
+
+				DataSetToDo dsT4 = new DataSetToDo();
+				dsT4.dtCSV出力.Clear();
+
+				for (int i = 0; i < dt4.Rows.Count; i++)
+				{
+					dr4 = dt4.Rows[i];
+
+					dsT4.dtCSV出力.Rows.Add(
+						Convert.ToString(dr4["ID"]),
+						Convert.ToString(dr4["予定ID"]),
+						Convert.ToString(dr4["No"]),
+						Convert.ToString(dr4["分類"]),
+						Convert.ToString(dr4["項目名"]),
+						Convert.ToString(dr4["登録日"]),
+						Convert.ToString(dr4["時刻"]),
+						Convert.ToString(dr4["進捗"]),
+						Convert.ToString(dr4["完了チェック"]),
+						Convert.ToString(dr4["完了日"]),
+						"",
+						"",
+						"",
+						"",
+						""
+					);
+
+					strSQL = "SELECT * FROM TODO詳細 WHERE ID = " + Convert.ToInt32(dr4["ID"]) + " ORDER BY No";
+					SQLiteDataAdapter oda = new SQLiteDataAdapter(strSQL, cn4);
+					DataTable detail = new DataTable();
+
+					oda.Fill(ds4, "S");
+					detail = ds4.Tables["S"];
+
+					DataRow dr5 = null;
+
+					if (detail.Rows.Count > 0)
+					{
+						for (int j = 0; j < detail.Rows.Count; j++)
+						{
+							dr5 = detail.Rows[j];
+							dsT4.dtCSV出力.Rows.Add(
+								Convert.ToString(dr5["ID"]),
+								"",
+								"",
+								"",
+								"",
+								"",
+								"",
+								"",
+								"",
+								"",
+								Convert.ToString(dr5["ID2"]),
+								Convert.ToString(dr5["No"]),
+								Convert.ToString(dr5["項目名"]),
+								Convert.ToString(dr5["完了チェック"]),
+								Convert.ToString(dr5["完了日"])
+							);
+						}
+					}
+
+					detail.Clear();
+				}
+				//CSVデータ作成完了
+				#endregion
+				// 出力対象のテキストエンコードを指定
+
+
+				//CSVファイルの出力
+
+				Encoding enc = Encoding.GetEncoding("Shift_JIS");
+				//出力ファイルのパス
+				System.IO.StreamWriter writer =
+					new System.IO.StreamWriter(this.txtエクスポートファイル名.Text, false, enc);
+				//CSVファイルの出力
+				int colCount = dsT4.dtCSV出力.Columns.Count;
+				int lastColIndex = colCount - 1;
+				for (int i = 0; i < colCount; i++)
+				{
+					//ヘッダの取得
+					string field = dsT4.dtCSV出力.Columns[i].Caption;
+					//必要な場合のみ"で囲み、"を""に置換
+					if (field.IndexOf('"') > -1 ||
+						field.IndexOf(',') > -1 ||
+						field.IndexOf('\r') > -1 ||
+						field.IndexOf('\n') > -1 ||
+						field.StartsWith(" ") ||
+						field.StartsWith("\t") ||
+						field.EndsWith(" ") ||
+						field.EndsWith("\t"))
+					{
+						if (field.IndexOf('"') > -1)
+						{
+							field = field.Replace("\"", "\"\"");
+						}
+						field = "\"" + field + "\"";
+					}
+					writer.Write(field);
+					if (lastColIndex > i)
+					{
+						writer.Write(',');
+					}
+				}
+				writer.Write("\r\n");
+				foreach (DataRow row in dsT4.dtCSV出力.Rows)
+				{
+					for (int i = 0; i < colCount; i++)
+					{
+						//レコードの取得
+						string field = row[i].ToString();
+						//必要な場合のみ"で囲み、"を""に置換
+						if (field.IndexOf('"') > -1 ||
+							field.IndexOf(',') > -1 ||
+							field.IndexOf('\r') > -1 ||
+							field.IndexOf('\n') > -1 ||
+							field.StartsWith(" ") ||
+							field.StartsWith("\t") ||
+							field.EndsWith(" ") ||
+							field.EndsWith("\t"))
+						{
+							if (field.IndexOf('"') > -1)
+							{
+								field = field.Replace("\"", "\"\"");
+							}
+							field = "\"" + field + "\"";
+						}
+						writer.Write(field);
+						if (lastColIndex > i)
+						{
+							writer.Write(',');
+						}
+					}
+					writer.Write("\r\n");
+				}
+				//閉じる
+				writer.Close();
+			}
+			cn4.Close();
+		}
+
+		/// <summary>
+		/// CSVエクスポート実行
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void btnエクスポート_Click(object sender, EventArgs e)
+		{
+			string exportfName = txtエクスポートファイル名.Text;
+			if (exportfName == "")
+			{
+				frm汎用メッセージボックス f汎用メッセージボックス = new frm汎用メッセージボックス();
+				f汎用メッセージボックス.Message = "ファイル名を入力してください。";
+				f汎用メッセージボックス.NoButton = false;
+				f汎用メッセージボックス.ShowDialog();
+				f汎用メッセージボックス.Dispose();
+				return;
+			}
+			try
+			{
+				CSVデータテーブル作成();
+
+				frm汎用メッセージボックス f汎用メッセージボックス = new frm汎用メッセージボックス();
+				f汎用メッセージボックス.Message = "処理が完了しました。";
+				f汎用メッセージボックス.NoButton = false;
+				f汎用メッセージボックス.ShowDialog();
+				f汎用メッセージボックス.Dispose();
+				this.Close();
+			}
+			catch
+			{
+				MessageBox.Show("予期せぬエラーが発生しました。");
+			}
+		}
+	}
+}
