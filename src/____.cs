@@ -381,7 +381,7 @@ namespace PlanToDo
             int cnt;
             System.Data.SQLite.SQLiteConnection m_Conn = new System.Data.SQLite.SQLiteConnection();
             m_Conn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
-            string sql = "SELECT * FROM TODOリスト WHERE 分類 = @ID AND 完了チェック = 'true'";
+            string sql = "SELECT * FROM TODOリスト WHERE 分類 = @ID AND 完了チェック = 'True'";
             System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(sql, m_Conn);
             dataAdapter.SelectCommand.Parameters.AddWithValue("@ID", sID);
             System.Data.SQLite.SQLiteCommandBuilder commandBuilder = new System.Data.SQLite.SQLiteCommandBuilder(dataAdapter);

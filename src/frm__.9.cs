@@ -611,12 +611,12 @@ namespace PlanToDo
 
         private void btn日_Click(object sender, EventArgs e)
         {
-            frmCalendar frm = new frmCalendar();
-            frm.fDay = strTdate;
+            frmカレンダー描画 frm = new frmカレンダー描画();
+            frm.frday = strTdate;
             frm.ShowDialog();
             if (frm.fcOK)
             {
-                txt項目名.Text = txt項目名.Text + Convert.ToDateTime(frm.fDay).ToString("M月d日");
+                txt項目名.Text = txt項目名.Text + Convert.ToDateTime(frm.frday).ToString("M月d日");
             }
             frm.Dispose();
             txt項目名.SelectionStart = txt項目名.Text.Length;

@@ -377,12 +377,12 @@ namespace PlanToDo
 
         private void btn日_Click(object sender, EventArgs e)
         {
-            Form frmCal = new frmCalendar();
-            (frmCal as frmCalendar).fDay = subDate;
+            Form frmCal = new frmカレンダー描画();
+            (frmCal as frmカレンダー描画).frday = subDate;
             frmCal.ShowDialog();
-            if ((frmCal as frmCalendar).fcOK)
+            if ((frmCal as frmカレンダー描画).fcOK)
             {
-                txt項目名.Text += Convert.ToDateTime((frmCal as frmCalendar).fDay).ToString("M月d日");
+                txt項目名.Text += Convert.ToDateTime((frmCal as frmカレンダー描画).frday).ToString("M月d日");
             }
             frmCal.Dispose();
             txt項目名.SelectionStart = txt項目名.Text.Length;   // カーソルを一番後ろに移動

@@ -11,6 +11,7 @@ namespace PlanToDo
 		int pbx;
 		int pby;
 		string rday;
+		bool cOK; //日付がクリックされた
 		DateTime nd; //画面に表示する月の1日(指定日＋スクロールオフセット月)
 		int w; //表示月1日の曜日(zero origin)
 		DateTime ld; //1カ月の"末日"
@@ -33,6 +34,14 @@ namespace PlanToDo
 		{
 			get { return (rday); }
 			set { rday = value; }
+		}
+
+		/// <summary>
+		/// 日付が選択されたか
+		/// </summary>
+		public bool fcOK
+		{
+			get { return (cOK); }
 		}
 
 		/// <summary>
@@ -82,6 +91,44 @@ namespace PlanToDo
 
 			System.Drawing.Point p = new System.Drawing.Point(this.Width - 90, 3);
 			btn閉じる.Location = p;
+		}
+
+		/// <summary>
+		/// 表示月 nd を描画（曜日の見出し行と日付の枠。日曜・休日は赤、基準日 rday に印）
+		/// </summary>
+		private void カレンダー描画()
+		{
+			InputCheck ic = new InputCheck();
+			System.Drawing.Font f = new System.Drawing.Font(this.Font.FontFamily, 12F);
+			System.Drawing.StringFormat sf = new System.Drawing.StringFormat();
+			sf.Alignment = System.Drawing.StringAlignment.Center;
+			sf.LineAlignment = System.Drawing.StringAlignment.Center;
+			g.Clear(System.Drawing.Color.White);
+
+			for (int x = 0; x <= 6; x++)
+			{
+				System.Drawing.Rectangle t = new System.Drawing.Rectangle(x * rw, 0, x == 6 ? rwl : rw, yh);
+				g.FillRectangle(System.Drawing.Brushes.Gainsboro, t);
+				g.DrawString(((dWeek)x).ToString(), f, x == 0 ? System.Drawing.Brushes.Red : System.Drawing.Brushes.Black, t, sf);
+				for (int y = 0; y < gyoNo; y++)
+				{
+					g.DrawRectangle(System.Drawing.Pens.Gray, x * rw, yh + y * gh, (x == 6 ? rwl : rw) - 1, (y == gyoNo - 1 ? ghl - yh : gh) - 1);
+				}
+			}
+
+			for (int r = 1; r <= ld.Day; r++)
+			{
+				int x = (w + r - 1) % 7;
+				int y = (w + r - 1) / 7;
+				string d = new DateTime(nd.Year, nd.Month, r).ToString("yyyy/MM/dd");
+				if (d == rday)
+				{
+					g.FillRectangle(System.Drawing.Brushes.LightYellow, x * rw + 1, yh + y * gh + 1, (x == 6 ? rwl : rw) - 3, (y == gyoNo - 1 ? ghl - yh : gh) - 3);
+				}
+				g.DrawString(r.ToString(), f, ic.休日(d) ? System.Drawing.Brushes.Red : System.Drawing.Brushes.Black, x * rw + 4, yh + y * gh + 4);
+			}
+			f.Dispose();
+			pictureBox1.Refresh();
 		}
 
 		/// <summary>
@@ -182,6 +229,7 @@ namespace PlanToDo
 			pictureBox1.Refresh();
 
 			rday = new DateTime(nd.Year, nd.Month, r).ToString("yyyy/MM/dd");
+			cOK = true;
 			this.Close();
 		}
 

@@ -1,0 +1,7 @@
+namespace PlanToDo
+{
+    partial class frm印刷
+    {
+        private void InitializeComponent() { } // SKELETON: to be written
+    }
+}
