@@ -1,5 +1,196 @@
+using System;
+using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
+using System.Data.SQLite;
+using PlanToDo.Properties;
+
 namespace PlanToDo
 {
-    public partial class frm詳細パターン登録 : Form { } // SKELETON: to be written
+    /// <summary>
+    /// 詳細パターン登録（TODOパターン主項目とTODOパターン詳細項目の一覧・登録）
+    /// </summary>
+    public partial class frm詳細パターン登録 : Form
+    {
+        public frm詳細パターン登録()
+        {
+            InitializeComponent();
+        }
+
+        private void frm詳細パターン登録_Load(object sender, EventArgs e)
+        {
+            dgv d = new dgv();
+            d.dgv初期化(dgv主項目);
+            d.dgvNotSortable(dgv主項目);
+            d.dgv初期化(dgv詳細項目);
+            d.dgvNotSortable(dgv詳細項目);
+
+            主項目表示(0);
+        }
+
+        //TODOパターン主項目の表示（pID の行を選択）
+        private void 主項目表示(int pID, int ID2 = 0)
+        {
+            SQLiteConnection Cnn = new SQLiteConnection();
+            Cnn.ConnectionString = Settings.Default.SQLiteConnectionString;
+
+            string SQL = "SELECT ID, No, パターン名称 FROM TODOパターン主項目 ORDER BY No";
+            SQLiteDataAdapter da = new SQLiteDataAdapter(SQL, Cnn);
+            SQLiteCommandBuilder cb = new SQLiteCommandBuilder(da);
+
+            DataSet ds = new DataSet();
+            da.Fill(ds, "S");
+
+            dgv主項目.DataSource = ds.Tables["S"];
+
+            Cnn.Close();
+
+            行選択(dgv主項目, "パターン名称", "sID", pID, null, 0);
+            詳細表示(ID2);
+        }
+
+        //選択中のパターンのTODOパターン詳細項目の表示（ID2 の行を選択）
+        private void 詳細表示(int ID2)
+        {
+            int pID = 選択ID();
+
+            SQLiteConnection Cnn = new SQLiteConnection();
+            Cnn.ConnectionString = Settings.Default.SQLiteConnectionString;
+
+            string SQL = "SELECT * FROM TODOパターン詳細項目 WHERE ID = " + pID + " ORDER BY No";
+            SQLiteDataAdapter da = new SQLiteDataAdapter(SQL, Cnn);
+            SQLiteCommandBuilder cb = new SQLiteCommandBuilder(da);
+
+            DataSet ds = new DataSet();
+            da.Fill(ds, "S");
+
+            dgv詳細項目.DataSource = ds.Tables["S"];
+
+            Cnn.Close();
+
+            着色();
+            行選択(dgv詳細項目, "パターン項目名", "dID", pID, "dID2", ID2);
+        }
+
+        //各行を文字色・背景色・Boldで表示
+        private void 着色()
+        {
+            foreach (DataGridViewRow r in dgv詳細項目.Rows)
+            {
+                DataGridViewCellStyle s = r.Cells["パターン項目名"].Style;
+                s.ForeColor = 色(Convert.ToString(r.Cells["d文字色"].Value), Color.Black);
+                s.BackColor = 色(Convert.ToString(r.Cells["d背景色"].Value), Color.White);
+                if (r.Cells["dBold"].Value is bool && (bool)r.Cells["dBold"].Value)
+                {
+                    s.Font = new Font(dgv詳細項目.Font, FontStyle.Bold);
+                }
+            }
+        }
+
+        // "Black" または "ff80ff80"（Color.Name）を色に
+        private static Color 色(string buf, Color 無い時)
+        {
+            if (buf == "") return 無い時;
+            if (buf.Length >= 2 && buf.Substring(0, 2) == "ff")
+            {
+                buf = "#" + buf.Remove(0, 2);
+            }
+            return ColorTranslator.FromHtml(buf);
+        }
+
+        //列 = id（列2 = id2）の行を選択する（無ければそのまま）
+        private static void 行選択(DataGridView g, string 表示列, string 列, int id, string 列2, int id2)
+        {
+            foreach (DataGridViewRow r in g.Rows)
+            {
+                if (Convert.ToInt32(r.Cells[列].Value) == id && (列2 == null || Convert.ToInt32(r.Cells[列2].Value) == id2))
+                {
+                    g.CurrentCell = r.Cells[表示列];
+                    return;
+                }
+            }
+        }
+
+        private int 選択ID()
+        {
+            if (dgv主項目.CurrentRow == null) return 0;
+            return Convert.ToInt32(dgv主項目.CurrentRow.Cells["sID"].Value);
+        }
+
+        private void dgv主項目_SelectionChanged(object sender, EventArgs e)
+        {
+            詳細表示(0);
+        }
+
+        //パターン新規
+        private void パターン新規ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            frmパターン主項目登録 F = new frmパターン主項目登録();
+            F.N = true;
+            F.ShowDialog();
+            int pID = F.f登録 ? F.ID : 選択ID();
+            F.Dispose();
+
+            主項目表示(pID);
+        }
+
+        //パターン修正
+        private void パターン修正ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (dgv主項目.CurrentRow == null) { return; }
+
+            frmパターン主項目登録 F = new frmパターン主項目登録();
+            F.N = false;
+            F.ID = 選択ID();
+            F.fName = Convert.ToString(dgv主項目.CurrentRow.Cells["パターン名称"].Value);
+            F.ShowDialog();
+            int pID = F.ID;
+            F.Dispose();
+
+            主項目表示(pID);
+        }
+
+        //項目新規
+        private void 項目新規ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (dgv主項目.CurrentRow == null) { return; }
+
+            int pID = 選択ID();
+            frmパターン詳細項目登録 F = new frmパターン詳細項目登録();
+            F.fn = true;
+            F.fID = pID;
+            F.ShowDialog();
+            int ID2 = F.fID2;
+            F.Dispose();
+
+            主項目表示(pID, ID2);
+        }
+
+        //項目修正
+        private void 項目修正ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (dgv詳細項目.CurrentRow == null) { return; }
+
+            DataGridViewRow r = dgv詳細項目.CurrentRow;
+            int pID = Convert.ToInt32(r.Cells["dID"].Value);
+            frmパターン詳細項目登録 F = new frmパターン詳細項目登録();
+            F.fn = false;
+            F.fID = pID;
+            F.fID2 = Convert.ToInt32(r.Cells["dID2"].Value);
+            F.f項目名 = Convert.ToString(r.Cells["パターン項目名"].Value);
+            F.f文字色 = Convert.ToString(r.Cells["d文字色"].Value);
+            F.f背景色 = Convert.ToString(r.Cells["d背景色"].Value);
+            F.fBold = r.Cells["dBold"].Value is bool && (bool)r.Cells["dBold"].Value;
+            F.ShowDialog();
+            int ID2 = F.fID2;
+            F.Dispose();
+
+            主項目表示(pID, ID2);
+        }
+
+        private void 閉じるToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
 }
