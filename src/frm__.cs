@@ -393,6 +393,7 @@ namespace PlanToDo
             {
                 cmb定形印刷プリンタ.Items.Add(printer);
             }
+            cmb定形印刷プリンタ.Text = 元のプリンタ;     //通常使うプリンタを選んでおく（Mono は空のプリンタ名で用紙一覧を取れない）
 
             スケジュール印刷期間設定();
 
