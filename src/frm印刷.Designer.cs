@@ -906,7 +906,6 @@ namespace PlanToDo
             this.nud横.Name = "nud横";
             this.nud横.Size = new System.Drawing.Size(55, 19);
             this.nud横.TabIndex = 51;
-            this.nud横.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // label8
             // 
@@ -939,7 +938,6 @@ namespace PlanToDo
             this.nud縦.Name = "nud縦";
             this.nud縦.Size = new System.Drawing.Size(55, 19);
             this.nud縦.TabIndex = 53;
-            this.nud縦.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // label12
             // 
@@ -972,7 +970,6 @@ namespace PlanToDo
             this.nud左とじ差分.Name = "nud左とじ差分";
             this.nud左とじ差分.Size = new System.Drawing.Size(55, 19);
             this.nud左とじ差分.TabIndex = 55;
-            this.nud左とじ差分.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // label13
             // 
@@ -1027,7 +1024,6 @@ namespace PlanToDo
             this.nudセパレータ.Name = "nudセパレータ";
             this.nudセパレータ.Size = new System.Drawing.Size(50, 19);
             this.nudセパレータ.TabIndex = 59;
-            this.nudセパレータ.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // label19
             // 
