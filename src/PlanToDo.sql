@@ -1,9 +1,9 @@
 -- PlanToDo のデータベース。起動のたびに実行する（既存のテーブルと行はそのまま）
-CREATE TABLE IF NOT EXISTS TODO分類 (ID integer PRIMARY KEY, No integer, 分類名 varchar, 削除不能 bit);
+CREATE TABLE IF NOT EXISTS TODO分類 (ID int PRIMARY KEY, No integer, 分類名 varchar, 削除不能 bit);
 CREATE TABLE IF NOT EXISTS TODOリスト (ID integer PRIMARY KEY, 予定ID integer, No integer, 分類 integer, 項目名 varchar,
-  登録日 varchar, 時刻 integer, 進捗 integer, 完了チェック bit, 完了日 varchar, 文字色 varchar, 背景色 varchar, Bold bit);
+  登録日 varchar, 時刻 integer, 進捗 integer NOT NULL ON CONFLICT REPLACE DEFAULT 0, 完了チェック bit, 完了日 varchar, 文字色 varchar, 背景色 varchar, Bold bit);
 CREATE TABLE IF NOT EXISTS TODO詳細 (ID integer, ID2 integer, No integer, 項目名 varchar, 完了チェック bit, 完了日 varchar,
-  文字色 varchar, 背景色 varchar, Bold bit, PRIMARY KEY (ID, ID2));
+  文字色 varchar, 背景色 varchar, Bold bit NOT NULL ON CONFLICT REPLACE DEFAULT 'False', PRIMARY KEY (ID, ID2));
 CREATE TABLE IF NOT EXISTS TODO予定 (ID integer PRIMARY KEY, 分類 integer, No integer, 時刻 integer, 予定項目名 varchar,
   文字色 varchar, 背景色 varchar, Bold bit);
 CREATE TABLE IF NOT EXISTS TODO予定詳細 (ID integer, ID2 integer, No integer, 項目名 varchar, 文字色 varchar, 背景色 varchar,

@@ -72,7 +72,7 @@ namespace PlanToDo
             daTODO = new SQLiteDataAdapter(sql, new SQLiteConnection(Properties.Settings.Default.SQLiteConnectionString));
             daTODO.SelectCommand.Parameters.AddWithValue("@date", 表示日);
             daTODO.SelectCommand.Parameters.AddWithValue("@category", 分類);
-            new SQLiteCommandBuilder(daTODO);
+            new SQLiteCommandBuilder(daTODO).ConflictOption = ConflictOption.OverwriteChanges; //WHERE は主キーのみ
             DataSet ds = new DataSet();
             daTODO.Fill(ds, "S");
             dgvTODO.DataSource = ds.Tables["S"];
@@ -96,7 +96,7 @@ namespace PlanToDo
             da詳細 = new SQLiteDataAdapter("SELECT * FROM TODO詳細 WHERE ID = @ID ORDER BY No",
                 new SQLiteConnection(Properties.Settings.Default.SQLiteConnectionString));
             da詳細.SelectCommand.Parameters.AddWithValue("@ID", id);
-            new SQLiteCommandBuilder(da詳細);
+            new SQLiteCommandBuilder(da詳細).ConflictOption = ConflictOption.OverwriteChanges;
             DataSet ds = new DataSet();
             da詳細.Fill(ds, "S");
             dgv詳細.DataSource = ds.Tables["S"];
