@@ -11,6 +11,7 @@ for i in $(seq 50); do lpstat -r 2>/dev/null | grep -q "is running" && break; sl
 
 # Sizes in points (1/72 in). Mono turns them into hundredths of an inch by cutting off the fraction, and the print
 # window compares them with round(mm / 25.4 * 100): each value is chosen to land on that number (374 x 669, ...).
+# A4 is found by PaperKind.A4, which Mono gives only to 827 x 1169: the PPD's 595 x 842 pt gives 826, so A4 gets 595.5 pt.
 ppd=$(mktemp --suffix=.ppd)
 awk '
   function sizes(kind,   n, i, v) {
@@ -22,6 +23,7 @@ awk '
       if (kind == "PaperDimension") print "*PaperDimension " key "/" name ": \"" v[2] "\""
     }
   }
+  /^\*(PageSize|PageRegion|ImageableArea|PaperDimension) A4\// { sub(/595 842/, "595.5 842") }
   { print }
   /^\*Default(PageSize|PageRegion|ImageableArea|PaperDimension):/ { k = $1; sub(/^\*Default/, "", k); sub(/:$/, "", k); sizes(k) }
 ' /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd > "$ppd"
