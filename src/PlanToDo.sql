@@ -10,7 +10,7 @@ CREATE TABLE IF NOT EXISTS TODO予定詳細 (ID integer, ID2 integer, No integer
   Bold bit, PRIMARY KEY (ID, ID2));
 CREATE TABLE IF NOT EXISTS TODOColor (ID integer PRIMARY KEY, 項目名 varchar, 文字色 varchar, 背景色 varchar, Bold bit, 削除不能 bit);
 CREATE TABLE IF NOT EXISTS TODO印刷設定 (ID integer PRIMARY KEY, No integer, 印刷名称 varchar, プリンタ varchar, 用紙サイズ varchar,
-  印刷サイズ varchar, とじしろ varchar, 印刷内容 varchar, TODO分類 integer, チェック済印刷 bit, 詳細印刷 bit, 今週 bit, 来週 bit,
+  印刷サイズ varchar, とじしろ varchar, 印刷内容 varchar, TODO分類 varchar, チェック済印刷 bit, 詳細印刷 bit, 今週 bit, 来週 bit,
   週2 bit, 週3 bit, 週4 bit, 週n bit, n integer, 期間開始 integer, 期間終了 integer, フォント varchar, フォントサイズ integer,
   フォント色 varchar, ライン幅 real, ライン色 varchar, 印字位置横 numeric, 印字位置縦 numeric, 左とじ差分 numeric, セパレータ numeric,
   縦枠線 bit);
