@@ -29,7 +29,7 @@ namespace PlanToDo
 
         private Color 規定色(int N, string 列, string 無い時)
         {
-            string buf = 無い時;
+            Color c = ColorTranslator.FromHtml(無い時);
             SQLiteConnection cn = new SQLiteConnection();
             cn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
             SQLiteDataAdapter da = new SQLiteDataAdapter("SELECT * FROM TODOColor WHERE ID = @ID", cn);
@@ -38,13 +38,21 @@ namespace PlanToDo
             da.Fill(tb);
             if (tb.Rows.Count == 1)
             {
-                buf = Convert.ToString(tb.Rows[0][列]);
-                if (buf.Substring(0, 2) == "ff")
-                {
-                    buf = "#" + buf.Remove(0, 2);
-                }
+                c = 色(Convert.ToString(tb.Rows[0][列]));
             }
             cn.Close();
+            return c;
+        }
+
+        /// <summary>
+        /// 保存された色（"Black" または Color.Name の "ff80ff80"）を Color に（"ff" で始まる値は "#" + 残り）
+        /// </summary>
+        internal static Color 色(string buf)
+        {
+            if (buf.Length >= 2 && buf.Substring(0, 2) == "ff")
+            {
+                buf = "#" + buf.Remove(0, 2);
+            }
             return ColorTranslator.FromHtml(buf);
         }
     }

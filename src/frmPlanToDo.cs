@@ -77,15 +77,9 @@ namespace PlanToDo
             daTODO.Fill(ds, "S");
             dgvTODO.DataSource = ds.Tables["S"];
             時刻.Visible = (分類 == 1);
-            着色(dgvTODO, 項目名.Name);
+            new dgv().着色(dgvTODO, 項目名.Name);
 
-            for (int i = 0; i <= dgvTODO.Rows.Count - 1; i++)
-            {
-                if (Convert.ToInt32(((DataRowView)dgvTODO.Rows[i].DataBoundItem)["ID"]) == sID)
-                {
-                    dgvTODO.CurrentCell = dgvTODO["項目名", i];
-                }
-            }
+            new dgv().行選択(dgvTODO, 項目名.Name, "ID", sID);
             詳細表示();
         }
 
@@ -100,27 +94,7 @@ namespace PlanToDo
             DataSet ds = new DataSet();
             da詳細.Fill(ds, "S");
             dgv詳細.DataSource = ds.Tables["S"];
-            着色(dgv詳細, 詳細項目名.Name);
-        }
-
-        //項目名をその行の文字色・背景色・Boldで表示
-        private void 着色(DataGridView d, string 列名)
-        {
-            foreach (DataGridViewRow row in d.Rows)
-            {
-                DataRow r = ((DataRowView)row.DataBoundItem).Row;
-                DataGridViewCellStyle s = row.Cells[列名].Style;
-                s.ForeColor = 色(r["文字色"]);
-                s.BackColor = 色(r["背景色"]);
-                if (Convert.ToString(r["Bold"]) == "True") s.Font = new Font(d.Font, FontStyle.Bold);
-            }
-        }
-
-        private Color 色(object v)
-        {
-            string s = Convert.ToString(v);
-            if (s.Length >= 2 && s.Substring(0, 2) == "ff") s = "#" + s.Remove(0, 2);//8桁から6桁に変換
-            return ColorTranslator.FromHtml(s);
+            new dgv().着色(dgv詳細, 詳細項目名.Name);
         }
 
         private DataRow 選択行()

@@ -56,8 +56,8 @@ namespace PlanToDo
 
             Cnn.Close();
 
-            着色(dgv予定, "予定項目名", "y");
-            行選択(dgv予定, "予定項目名", "yID", yID, null, 0);
+            new dgv().着色(dgv予定, "予定項目名");
+            new dgv().行選択(dgv予定, "予定項目名", "ID", yID);
             詳細表示(ID2);
         }
 
@@ -80,47 +80,8 @@ namespace PlanToDo
 
             Cnn.Close();
 
-            着色(dgv予定詳細, "項目名", "d");
-            行選択(dgv予定詳細, "項目名", "dID", yID, "dID2", ID2);
-        }
-
-        //項目名を各行の文字色・背景色・Boldで表示（色の列は 接頭 + 文字色 など）
-        private static void 着色(DataGridView g, string 列, string 接頭)
-        {
-            foreach (DataGridViewRow r in g.Rows)
-            {
-                DataGridViewCellStyle s = r.Cells[列].Style;
-                s.ForeColor = 色(Convert.ToString(r.Cells[接頭 + "文字色"].Value), Color.Black);
-                s.BackColor = 色(Convert.ToString(r.Cells[接頭 + "背景色"].Value), Color.White);
-                if (r.Cells[接頭 + "Bold"].Value is bool && (bool)r.Cells[接頭 + "Bold"].Value)
-                {
-                    s.Font = new Font(g.Font, FontStyle.Bold);
-                }
-            }
-        }
-
-        // "Black" または "ff80ff80"（Color.Name）を色に
-        private static Color 色(string buf, Color 無い時)
-        {
-            if (buf == "") return 無い時;
-            if (buf.Length >= 2 && buf.Substring(0, 2) == "ff")
-            {
-                buf = "#" + buf.Remove(0, 2);
-            }
-            return ColorTranslator.FromHtml(buf);
-        }
-
-        //列 = id（列2 = id2）の行を選択する（無ければそのまま）
-        private static void 行選択(DataGridView g, string 表示列, string 列, int id, string 列2, int id2)
-        {
-            foreach (DataGridViewRow r in g.Rows)
-            {
-                if (Convert.ToInt32(r.Cells[列].Value) == id && (列2 == null || Convert.ToInt32(r.Cells[列2].Value) == id2))
-                {
-                    g.CurrentCell = r.Cells[表示列];
-                    return;
-                }
-            }
+            new dgv().着色(dgv予定詳細, "項目名");
+            new dgv().行選択(dgv予定詳細, "項目名", "ID", yID, "ID2", ID2);
         }
 
         private int 選択ID()

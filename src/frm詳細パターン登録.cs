@@ -45,7 +45,7 @@ namespace PlanToDo
 
             Cnn.Close();
 
-            行選択(dgv主項目, "パターン名称", "sID", pID, null, 0);
+            new dgv().行選択(dgv主項目, "パターン名称", "ID", pID);
             詳細表示(ID2);
         }
 
@@ -68,47 +68,8 @@ namespace PlanToDo
 
             Cnn.Close();
 
-            着色();
-            行選択(dgv詳細項目, "パターン項目名", "dID", pID, "dID2", ID2);
-        }
-
-        //各行を文字色・背景色・Boldで表示
-        private void 着色()
-        {
-            foreach (DataGridViewRow r in dgv詳細項目.Rows)
-            {
-                DataGridViewCellStyle s = r.Cells["パターン項目名"].Style;
-                s.ForeColor = 色(Convert.ToString(r.Cells["d文字色"].Value), Color.Black);
-                s.BackColor = 色(Convert.ToString(r.Cells["d背景色"].Value), Color.White);
-                if (r.Cells["dBold"].Value is bool && (bool)r.Cells["dBold"].Value)
-                {
-                    s.Font = new Font(dgv詳細項目.Font, FontStyle.Bold);
-                }
-            }
-        }
-
-        // "Black" または "ff80ff80"（Color.Name）を色に
-        private static Color 色(string buf, Color 無い時)
-        {
-            if (buf == "") return 無い時;
-            if (buf.Length >= 2 && buf.Substring(0, 2) == "ff")
-            {
-                buf = "#" + buf.Remove(0, 2);
-            }
-            return ColorTranslator.FromHtml(buf);
-        }
-
-        //列 = id（列2 = id2）の行を選択する（無ければそのまま）
-        private static void 行選択(DataGridView g, string 表示列, string 列, int id, string 列2, int id2)
-        {
-            foreach (DataGridViewRow r in g.Rows)
-            {
-                if (Convert.ToInt32(r.Cells[列].Value) == id && (列2 == null || Convert.ToInt32(r.Cells[列2].Value) == id2))
-                {
-                    g.CurrentCell = r.Cells[表示列];
-                    return;
-                }
-            }
+            new dgv().着色(dgv詳細項目, "パターン項目名");
+            new dgv().行選択(dgv詳細項目, "パターン項目名", "ID", pID, "ID2", ID2);
         }
 
         private int 選択ID()
