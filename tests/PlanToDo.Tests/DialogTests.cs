@@ -68,7 +68,7 @@ namespace PlanToDo.Tests
             return f;
         }
 
-        static void ClickDay(frmカレンダー描画 f, int day)
+        internal static void ClickDay(frmカレンダー描画 f, int day)
         {
             int pos = UI.Get<int>(f, "w") + day - 1;
             var p = new MouseEventArgs(MouseButtons.Left, 1,

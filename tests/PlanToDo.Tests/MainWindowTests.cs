@@ -94,6 +94,45 @@ namespace PlanToDo.Tests
         }
 
         [Fact]
+        public void Start_keeps_an_existing_database_and_opens_on_today()
+        {
+            int id = Item(2, "前回の項目", Day());
+            TestDb.Exec("UPDATE TODOColor SET 文字色 = 'Green' WHERE ID = 1");
+            Program.データベース作成();
+            Assert.Equal("前回の項目", Row("SELECT * FROM TODOリスト WHERE ID = " + id)["項目名"]);
+            Assert.Equal("Green", Row("SELECT * FROM TODOColor WHERE ID = 1")["文字色"]);
+            Assert.Equal(5, TestDb.Query("SELECT * FROM TODOColor").Rows.Count);
+            TestDb.Exec("UPDATE TODOColor SET 文字色 = 'Black' WHERE ID = 1");
+            frmPlanToDo f = new frmPlanToDo();
+            f.Show();
+            Assert.Equal(Day(), UI.Get<TextBox>(f, "txt日付").Text);
+            Assert.Equal("Schedule", UI.Get<ComboBox>(f, "cmb分類").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void New_item_takes_a_date_and_times_from_the_pickers_and_the_calendar_moves_the_shown_day()
+        {
+            DateTime first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            Action<Form> pickFirst = c => DialogTests.ClickDay((frmカレンダー描画)c, 1);
+            Action<Form> pick1015 = t => { UI.Get<ListBox>(t, "lst時").SelectedItem = "10"; UI.Get<ListBox>(t, "lst分").SelectedItem = "15"; UI.Click(t, "btn決定"); };
+            frmPlanToDo f = Main(1);
+            UI.Modal(() => UI.Click(f, "新規ToolStripMenuItem"), d =>
+            {
+                UI.Get<TextBox>(d, "txt項目名").Text = "打合せ";
+                UI.Click(d, "btn日");
+                UI.Click(d, "btn時間");
+                UI.Click(d, "btnTime");
+                UI.Click(d, "btn登録");
+            }, pickFirst, pick1015, pick1015);
+            DataRow r = Row("SELECT * FROM TODOリスト WHERE 分類 = 1");
+            Assert.Equal(new object[] { "打合せ" + first.ToString("M月d日") + "10:15", 1015L }, new[] { r["項目名"], r["時刻"] });
+            UI.Modal(() => UI.Click(f, "btnカレンダー"), pickFirst);
+            Assert.Equal(first.ToString("yyyy/MM/dd"), UI.Get<TextBox>(f, "txt日付").Text);
+            f.Close();
+        }
+
+        [Fact]
         public void Duplicate_Schedule_item_copies_time_colours_and_two_sub_items()
         {
             int id = Item(1, "朝会", Day(), 905, "", "ff80ff80", "Navy");
