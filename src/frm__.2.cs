@@ -110,6 +110,14 @@ namespace PlanToDo {
                 needPage--;
             }
 
+            if (needPage < 0) {
+                frm汎用メッセージボックス m = new frm汎用メッセージボックス();
+                m.Message = "項目のチェックがありません";
+                m.NoButton = false;
+                m.ShowDialog();
+                return;
+            }
+
             //紙の向き（横／縦）を設定する際は、printDocument.DefaultPageSettings.Landscape = false; で通常の印刷
             printDocument1.PrinterSettings.PrinterName = (String)cmb定形印刷プリンタ.SelectedItem;
 

@@ -275,7 +275,6 @@ namespace PlanToDo
                 }
                 dr["TODO分類"] = cmb分類.Text;
                 dr["チェック済印刷"] = ckチェック済印刷.Checked;
-                dr["チェック済印刷"] = false;
                 dr["詳細印刷"] = ck詳細印刷.Checked;
                 dr["今週"] = ck今週.Checked;
                 dr["来週"] = ck来週.Checked;
