@@ -350,7 +350,7 @@ namespace PlanToDo
             this.dgvTODO.Size = new System.Drawing.Size(484, 300);
             this.dgvTODO.TabIndex = 0;
             this.dgvTODO.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTODO_CellValueChanged);
-            this.dgvTODO.CurrentCellDirtyStateChanged += new System.EventHandler(this.dgv_CurrentCellDirtyStateChanged);
+            this.dgvTODO.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_CellContentClick);
             this.dgvTODO.CurrentCellChanged += new System.EventHandler(this.dgvTODO_CurrentCellChanged);
             // 
             // 完了チェック
@@ -395,7 +395,7 @@ namespace PlanToDo
             this.dgv詳細.Size = new System.Drawing.Size(484, 201);
             this.dgv詳細.TabIndex = 1;
             this.dgv詳細.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv詳細_CellValueChanged);
-            this.dgv詳細.CurrentCellDirtyStateChanged += new System.EventHandler(this.dgv_CurrentCellDirtyStateChanged);
+            this.dgv詳細.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_CellContentClick);
             // 
             // 詳細完了チェック
             // 

@@ -68,17 +68,25 @@ namespace PlanToDo
                 sql = "SELECT * FROM TODOリスト WHERE (完了日 >= @date OR 完了日 = '') AND 登録日 <= @date"
                     + " AND 分類 = @category ORDER BY No";
             }
-            daTODO = new SQLiteDataAdapter(sql, new SQLiteConnection(Properties.Settings.Default.SQLiteConnectionString));
+            SQLiteConnection Cnn = new SQLiteConnection();
+            Cnn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
+
+            daTODO = new SQLiteDataAdapter(sql, Cnn);
             daTODO.SelectCommand.Parameters.AddWithValue("@date", 表示日);
             daTODO.SelectCommand.Parameters.AddWithValue("@category", 分類);
-            new SQLiteCommandBuilder(daTODO).ConflictOption = ConflictOption.OverwriteChanges; //WHERE は主キーのみ
+            SQLiteCommandBuilder cb = new SQLiteCommandBuilder(daTODO);
+
             DataSet ds = new DataSet();
             daTODO.Fill(ds, "S");
-            dgvTODO.DataSource = ds.Tables["S"];
-            時刻.Visible = (分類 == 1);
-            new dgv().着色(dgvTODO, 項目名.Name);
 
-            new dgv().行選択(dgvTODO, 項目名.Name, "ID", sID);
+            dgvTODO.DataSource = ds.Tables["S"];
+
+            Cnn.Close();
+
+            時刻.Visible = (分類 == 1);
+            dgv d = new dgv();
+            d.着色(dgvTODO, 項目名.Name);
+            d.行選択(dgvTODO, 項目名.Name, "ID", sID);
             詳細表示();
         }
 
@@ -86,13 +94,21 @@ namespace PlanToDo
         private void 詳細表示()
         {
             int id = 選択行() == null ? 0 : Convert.ToInt32(選択行()["ID"]);
-            da詳細 = new SQLiteDataAdapter("SELECT * FROM TODO詳細 WHERE ID = @ID ORDER BY No",
-                new SQLiteConnection(Properties.Settings.Default.SQLiteConnectionString));
+
+            SQLiteConnection Cnn = new SQLiteConnection();
+            Cnn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
+
+            da詳細 = new SQLiteDataAdapter("SELECT * FROM TODO詳細 WHERE ID = @ID ORDER BY No", Cnn);
             da詳細.SelectCommand.Parameters.AddWithValue("@ID", id);
-            new SQLiteCommandBuilder(da詳細).ConflictOption = ConflictOption.OverwriteChanges;
+            SQLiteCommandBuilder cb = new SQLiteCommandBuilder(da詳細);
+
             DataSet ds = new DataSet();
             da詳細.Fill(ds, "S");
+
             dgv詳細.DataSource = ds.Tables["S"];
+
+            Cnn.Close();
+
             new dgv().着色(dgv詳細, 詳細項目名.Name);
         }
 
@@ -141,11 +157,10 @@ namespace PlanToDo
             if (da詳細 != null) 詳細表示();
         }
 
-        //チェックボックスのクリックをすぐに確定する
-        private void dgv_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        //チェックボックスのクリックをすぐに確定する（Mono はセルを Dirty にしない）
+        private void dgv_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridView d = (DataGridView)sender;
-            if (d.IsCurrentCellDirty) d.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            ((DataGridView)sender).EndEdit();
         }
 
         private void dgvTODO_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -173,29 +188,30 @@ namespace PlanToDo
 
         private void 新規ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frm新規 frm = new frm新規();
-            frm.fNewItem = true;
-            frm.fDate = 表示日;
-            frm.f分類 = 分類;
-            frm.ShowDialog();
-            int id = frm.fID;
-            frm.Dispose();
-            表示(id);
+            新規(false);
         }
 
         private void 複製ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            新規(true);
+        }
+
+        private void 新規(bool 複製)
+        {
             DataRow r = 選択行();
-            if (r == null) return;
+            if (複製 && r == null) return;
             frm新規 frm = new frm新規();
-            frm.fNewItem = false;
-            frm.fID = Convert.ToInt32(r["ID"]);
-            frm.f予定ID = Convert.ToInt32(r["予定ID"]);
-            frm.f項目名 = Convert.ToString(r["項目名"]);
-            frm.f時刻 = Convert.ToInt32(r["時刻"]).ToString("0000");
-            frm.f文字色 = Convert.ToString(r["文字色"]);
-            frm.f背景色 = Convert.ToString(r["背景色"]);
-            frm.f分類 = Convert.ToInt32(r["分類"]);
+            frm.fNewItem = !複製;
+            frm.f分類 = 分類;
+            if (複製)
+            {
+                frm.fID = Convert.ToInt32(r["ID"]);
+                frm.f予定ID = Convert.ToInt32(r["予定ID"]);
+                frm.f項目名 = Convert.ToString(r["項目名"]);
+                frm.f時刻 = Convert.ToInt32(r["時刻"]).ToString("0000");
+                frm.f文字色 = Convert.ToString(r["文字色"]);
+                frm.f背景色 = Convert.ToString(r["背景色"]);
+            }
             frm.fDate = 表示日;
             frm.ShowDialog();
             int id = frm.fID;
@@ -271,26 +287,28 @@ namespace PlanToDo
 
         private void 印刷ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frm印刷 frm = new frm印刷();
-            frm.fDate = 表示日;
-            frm.f分類 = 分類;
-            frm.ShowDialog();
-            frm.Dispose();
-            分類表示();
+            印刷(false);
         }
 
         private void 詳細印刷ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            印刷(true);
+        }
+
+        private void 印刷(bool 詳細)
+        {
             DataRow r = 選択行();
-            if (r == null) return;
+            if (詳細 && r == null) return;
             frm印刷 frm = new frm印刷();
-            frm.f詳細 = true;
-            frm.fsID = Convert.ToInt32(r["ID"]);
+            if (詳細)
+            {
+                frm.f詳細 = true;
+                frm.fsID = Convert.ToInt32(r["ID"]);
+            }
             frm.fDate = 表示日;
             frm.f分類 = 分類;
             frm.ShowDialog();
             frm.Dispose();
-            分類表示();
         }
 
         private void 全件ToolStripMenuItem_Click(object sender, EventArgs e)

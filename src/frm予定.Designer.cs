@@ -47,7 +47,6 @@ namespace PlanToDo
             this.予定項目名 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.y文字色 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.y背景色 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.yBold = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgv予定詳細 = new System.Windows.Forms.DataGridView();
             this.dID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dID2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -55,7 +54,6 @@ namespace PlanToDo
             this.項目名 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.d文字色 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.d背景色 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dBold = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.menuStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
             this.splitContainer1.Panel1.SuspendLayout();
@@ -151,8 +149,7 @@ namespace PlanToDo
             this.時刻,
             this.予定項目名,
             this.y文字色,
-            this.y背景色,
-            this.yBold});
+            this.y背景色});
             this.dgv予定.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv予定.Location = new System.Drawing.Point(0, 0);
             this.dgv予定.Name = "dgv予定";
@@ -162,7 +159,6 @@ namespace PlanToDo
             this.dgv予定.Size = new System.Drawing.Size(335, 385);
             this.dgv予定.TabIndex = 0;
             this.dgv予定.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgv予定.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgv予定_CellFormatting);
             this.dgv予定.SelectionChanged += new System.EventHandler(this.dgv予定_SelectionChanged);
             // 
             // yID
@@ -195,6 +191,7 @@ namespace PlanToDo
             // 
             this.時刻.DataPropertyName = "時刻";
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle2.Format = "00:00";
             this.時刻.DefaultCellStyle = dataGridViewCellStyle2;
             this.時刻.HeaderText = "時刻";
             this.時刻.Name = "時刻";
@@ -225,14 +222,6 @@ namespace PlanToDo
             this.y背景色.ReadOnly = true;
             this.y背景色.Visible = false;
             // 
-            // yBold
-            // 
-            this.yBold.DataPropertyName = "Bold";
-            this.yBold.HeaderText = "Bold";
-            this.yBold.Name = "yBold";
-            this.yBold.ReadOnly = true;
-            this.yBold.Visible = false;
-            // 
             // dgv予定詳細
             // 
             this.dgv予定詳細.AllowUserToAddRows = false;
@@ -244,8 +233,7 @@ namespace PlanToDo
             this.dNo,
             this.項目名,
             this.d文字色,
-            this.d背景色,
-            this.dBold});
+            this.d背景色});
             this.dgv予定詳細.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv予定詳細.Location = new System.Drawing.Point(0, 0);
             this.dgv予定詳細.Name = "dgv予定詳細";
@@ -305,14 +293,6 @@ namespace PlanToDo
             this.d背景色.ReadOnly = true;
             this.d背景色.Visible = false;
             // 
-            // dBold
-            // 
-            this.dBold.DataPropertyName = "Bold";
-            this.dBold.HeaderText = "Bold";
-            this.dBold.Name = "dBold";
-            this.dBold.ReadOnly = true;
-            this.dBold.Visible = false;
-            // 
             // frm予定
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -360,7 +340,6 @@ namespace PlanToDo
         private System.Windows.Forms.DataGridViewTextBoxColumn 予定項目名;
         private System.Windows.Forms.DataGridViewTextBoxColumn y文字色;
         private System.Windows.Forms.DataGridViewTextBoxColumn y背景色;
-        private System.Windows.Forms.DataGridViewTextBoxColumn yBold;
         private System.Windows.Forms.DataGridView dgv予定詳細;
         private System.Windows.Forms.DataGridViewTextBoxColumn dID;
         private System.Windows.Forms.DataGridViewTextBoxColumn dID2;
@@ -368,6 +347,5 @@ namespace PlanToDo
         private System.Windows.Forms.DataGridViewTextBoxColumn 項目名;
         private System.Windows.Forms.DataGridViewTextBoxColumn d文字色;
         private System.Windows.Forms.DataGridViewTextBoxColumn d背景色;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dBold;
     }
 }

@@ -94,15 +94,6 @@ namespace PlanToDo
             詳細表示(0);
         }
 
-        //時刻 0 は時刻なし
-        private void dgv予定_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
-        {
-            if (e.RowIndex < 0 || dgv予定.Columns[e.ColumnIndex].Name != "時刻" || e.Value == null || e.Value == DBNull.Value) return;
-            int t = Convert.ToInt32(e.Value);
-            e.Value = t == 0 ? "" : t.ToString("00:00");
-            e.FormattingApplied = true;
-        }
-
         //予定新規
         private void 新規ToolStripMenuItem_Click(object sender, EventArgs e)
         {

@@ -68,7 +68,6 @@ namespace PlanToDo
             this.lst分.Name = "lst分";
             this.lst分.Size = new System.Drawing.Size(60, 160);
             this.lst分.TabIndex = 3;
-            this.lst分.DoubleClick += new System.EventHandler(this.btn決定_Click);
             // 
             // btn決定
             // 

@@ -81,7 +81,6 @@ namespace PlanToDo
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "PlanToDo";
-            this.Shown += new System.EventHandler(this.frm汎用メッセージボックス_Shown);
             this.ResumeLayout(false);
 
         }

@@ -54,11 +54,5 @@ namespace PlanToDo
             result = false;
             this.Close();
         }
-
-        private void frm汎用メッセージボックス_Shown(object sender, EventArgs e)
-        {
-            result = false;
-            btnはい.Focus();
-        }
     }
 }

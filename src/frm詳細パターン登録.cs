@@ -140,7 +140,7 @@ namespace PlanToDo
             F.f項目名 = Convert.ToString(r.Cells["パターン項目名"].Value);
             F.f文字色 = Convert.ToString(r.Cells["d文字色"].Value);
             F.f背景色 = Convert.ToString(r.Cells["d背景色"].Value);
-            F.fBold = r.Cells["dBold"].Value is bool && (bool)r.Cells["dBold"].Value;
+            F.fBold = Convert.ToString(r.Cells["dBold"].Value) == "True";
             F.ShowDialog();
             int ID2 = F.fID2;
             F.Dispose();

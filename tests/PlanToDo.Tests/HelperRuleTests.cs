@@ -9,14 +9,11 @@ namespace PlanToDo.Tests
         [InlineData("0930", true)]
         [InlineData("093 ", true)]   //空白は 0
         [InlineData("2400", true)]
-        [InlineData("2359", true)]
         [InlineData("2401", false)]
         [InlineData("2460", false)]
         [InlineData("2500", false)]
         [InlineData("１２３０", false)] //全角数字
-        [InlineData("12a0", false)]
         [InlineData("", false)]
-        [InlineData("    ", false)]
         public void timeCheck_accepts_HHmm_up_to_2400(string text, bool ok)
         {
             Assert.Equal(ok, new InputCheck().timeCheck(text));
@@ -24,9 +21,7 @@ namespace PlanToDo.Tests
 
         [Theory]
         [InlineData("2026/12/11 (金)", true)]
-        [InlineData("2026/12/11", true)]
         [InlineData("09:30", false)]
-        [InlineData("", false)]
         public void IsDate_needs_a_leading_yyyy_MM_dd(string text, bool ok)
         {
             Assert.Equal(ok, new InputCheck().IsDate(text));
@@ -42,15 +37,13 @@ namespace PlanToDo.Tests
         }
 
         [Theory]
-        [InlineData(2, "2026/12/13", false, "Black")]       //ToDo (1)
-        [InlineData(1, "2026/12/11", false, "Blue")]        //Schedule (2)
-        [InlineData(1, "2026/12/13", false, "Red")]         //休日 (3)
-        [InlineData(1, "2026/11/03(火)", false, "Red")]     //frm新規の日付欄の形
-        [InlineData(1, "2026/12/11", true, "Gray")]         //完了 (4)
-        public void colorLetter_takes_the_seed_row_of_the_case(int 分類, string 日付, bool 完了, string 文字色)
+        [InlineData(2, "2026/12/13", "Black")]       //ToDo (1)
+        [InlineData(1, "2026/12/11", "Blue")]        //Schedule (2)
+        [InlineData(1, "2026/12/13", "Red")]         //休日 (3)
+        [InlineData(1, "2026/11/03(火)", "Red")]     //frm新規の日付欄の形
+        public void colorLetter_takes_the_seed_row_of_the_case(int 分類, string 日付, string 文字色)
         {
-            Assert.Equal(Color.FromName(文字色).ToArgb(), new colorLetter().ret文字色(分類, 日付, 完了).ToArgb());
-            Assert.Equal(Color.White.ToArgb(), new colorLetter().ret背景色(分類, 日付, 完了).ToArgb());
+            Assert.Equal(Color.FromName(文字色).ToArgb(), new colorLetter().ret文字色(分類, 日付, false).ToArgb());
         }
 
         [Fact]

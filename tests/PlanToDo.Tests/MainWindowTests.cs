@@ -50,6 +50,12 @@ namespace PlanToDo.Tests
             throw new Exception(名 + " is not in " + d.Name);
         }
 
+        /// <summary>名前を入れて登録するだけの画面</summary>
+        internal static Action<Form> Name(string 名)
+        {
+            return d => { UI.Get<TextBox>(d, "txt項目名").Text = 名; UI.Click(d, "btn登録"); };
+        }
+
         internal static DataRow Row(string sql) { return TestDb.Query(sql).Rows.Cast<DataRow>().Single(); }
 
         static string[] Names(DataGridView d, string col)
@@ -183,8 +189,22 @@ namespace PlanToDo.Tests
             f.Close();
         }
 
+        /// <summary>完了チェックのセルをマウスでクリックする（グリッド自身のマウス処理）</summary>
+        static void ClickCheck(DataGridView d, string 列, int i)
+        {
+            Rectangle c = d.GetCellDisplayRectangle(d.Columns[列].Index, i, false);
+            MouseEventArgs m = new MouseEventArgs(MouseButtons.Left, 1, c.X + c.Width / 2, c.Y + c.Height / 2, 0);
+            foreach (string on in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) UI.Call(d, on, m);
+        }
+
+        static string Done(string table, int id)
+        {
+            DataRow r = Row("SELECT CAST(完了チェック AS TEXT) AS c, 完了日 FROM " + table + " WHERE ID = " + id);
+            return r["c"] + "," + r["完了日"];
+        }
+
         [Fact]
-        public void Tick_and_untick_done_in_both_grids_and_item_shown_in_its_colours()
+        public void Tick_and_untick_done_in_both_grids_stored_at_once_and_item_shown_in_its_colours()
         {
             int id = Item(2, "チェック", Day(), 0, "", "ff80ff80", "Navy", "True");
             Sub(id, 1, "詳細チェック");
@@ -195,21 +215,20 @@ namespace PlanToDo.Tests
             Assert.Equal(Color.FromArgb(0x80, 0xff, 0x80).ToArgb(), st.ForeColor.ToArgb());
             Assert.Equal(Color.Navy.ToArgb(), st.BackColor.ToArgb());
             Assert.True(st.Font.Bold);
-
-            g["完了チェック", i].Value = true;
-            DataRow r = Row("SELECT * FROM TODOリスト WHERE ID = " + id);
-            Assert.Equal(new object[] { true, Day() }, new[] { r["完了チェック"], r["完了日"] });
-            g["完了チェック", i].Value = false;
-            r = Row("SELECT * FROM TODOリスト WHERE ID = " + id);
-            Assert.Equal(new object[] { false, "" }, new[] { r["完了チェック"], r["完了日"] });
-
             DataGridView s = UI.Get<DataGridView>(f, "dgv詳細");
             Assert.Equal(Color.Blue.ToArgb(), s["詳細項目名", 0].Style.ForeColor.ToArgb());
-            s["詳細完了チェック", 0].Value = true;
-            r = Row("SELECT * FROM TODO詳細 WHERE ID = " + id);
-            Assert.Equal(new object[] { true, Day() }, new[] { r["完了チェック"], r["完了日"] });
-            Assert.Equal("True", TestDb.Query("SELECT 完了チェック FROM TODO詳細 WHERE ID = " + id).Rows[0][0].ToString());
+
+            ClickCheck(g, "完了チェック", i);
+            ClickCheck(s, "詳細完了チェック", 0);
+            f.Close();  //クリックのすぐ後に閉じても保存されている
+            Assert.Equal("True," + Day(), Done("TODOリスト", id));
+            Assert.Equal("True," + Day(), Done("TODO詳細", id));
+
+            f = Main(2);
+            g = UI.Get<DataGridView>(f, "dgvTODO");
+            ClickCheck(g, "完了チェック", Select(g, "チェック"));
             f.Close();
+            Assert.Equal("False,", Done("TODOリスト", id));
         }
 
         [Fact]
