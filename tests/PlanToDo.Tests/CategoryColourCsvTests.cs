@@ -25,11 +25,6 @@ namespace PlanToDo.Tests
             d.CurrentCell = d.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[列].Value) == Convert.ToString(値)).Cells[列];
         }
 
-        static Action<Form> Name(string 名)
-        {
-            return d => { UI.Get<TextBox>(d, "txt項目名").Text = 名; UI.Click(d, "btn登録"); };
-        }
-
         static string Categories()
         {
             return string.Join(",", TestDb.Query("SELECT 分類名 FROM TODO分類 ORDER BY No").Rows.Cast<DataRow>().Select(r => r[0]));

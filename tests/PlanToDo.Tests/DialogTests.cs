@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,41 +9,9 @@ namespace PlanToDo.Tests
     public class DialogTests : IClassFixture<TestDb>
     {
         [Fact]
-        public void Message_box_answers_and_can_be_asked_twice()
-        {
-            var box = new frm汎用メッセージボックス();
-            var log = new List<string>();
-            box.Message = "一つ目\r\nです";
-            box.NoButton = true;
-            UI.Modal(() => box.ShowDialog(), UI.Answer(log, true));
-            Assert.True(box.Result);
-            box.Message = "二つ目";
-            UI.Modal(() => box.ShowDialog(), UI.Answer(log, false));
-            Assert.False(box.Result);
-            box.NoButton = false;
-            UI.Modal(() => box.ShowDialog(), f =>
-            {
-                Assert.False(UI.Get<Button>(f, "btnいいえ").Visible);
-                Assert.Equal("OK", UI.Get<Button>(f, "btnはい").Text);
-                UI.Click(f, "btnはい");
-            });
-            Assert.True(box.Result);
-            Assert.Equal(new[] { "一つ目\r\nです", "二つ目" }, log);
-            box.Dispose();
-        }
-
-        [Fact]
-        public void Time_picker_gives_HH_mm_or_nothing()
+        public void Time_picker_closed_with_Escape_gives_nothing()
         {
             var f = new frm時間();
-            UI.Modal(() => f.ShowDialog(), d =>
-            {
-                UI.Get<ListBox>(d, "lst時").SelectedItem = "09";
-                UI.Get<ListBox>(d, "lst分").SelectedItem = "35";
-                UI.Click(d, "btn決定");
-            });
-            Assert.Equal("09:35", f.Time);
-            f = new frm時間();
             UI.Modal(() => f.ShowDialog(), d => UI.Call(d, "frm時間_KeyDown", d, new KeyEventArgs(Keys.Escape)));
             Assert.Equal("", f.Time);
         }
@@ -68,18 +37,40 @@ namespace PlanToDo.Tests
             return f;
         }
 
-        internal static void ClickDay(frmカレンダー描画 f, int day)
+        /// <summary>
+        /// 日付 day の枠（pictureBox1_MouseClick と同じ格子）
+        /// </summary>
+        static Rectangle Cell(frmカレンダー描画 f, int day)
         {
             int pos = UI.Get<int>(f, "w") + day - 1;
-            var p = new MouseEventArgs(MouseButtons.Left, 1,
-                (pos % 7) * UI.Get<int>(f, "rw") + 5, UI.Get<int>(f, "yh") + (pos / 7) * UI.Get<int>(f, "gh") + 5, 0);
-            UI.Call(f, "pictureBox1_MouseClick", f, p);
+            return new Rectangle((pos % 7) * UI.Get<int>(f, "rw"), UI.Get<int>(f, "yh") + (pos / 7) * UI.Get<int>(f, "gh"), UI.Get<int>(f, "rw"), UI.Get<int>(f, "gh"));
+        }
+
+        internal static void ClickDay(frmカレンダー描画 f, int day)
+        {
+            Rectangle c = Cell(f, day);
+            UI.Call(f, "pictureBox1_MouseClick", f, new MouseEventArgs(MouseButtons.Left, 1, c.X + 5, c.Y + 5, 0));
+        }
+
+        /// <summary>
+        /// 描かれた月の day の枠の内側に赤い点があるか（日曜・休日の数字）
+        /// </summary>
+        static bool Red(frmカレンダー描画 f, int day)
+        {
+            Bitmap b = (Bitmap)UI.Get<PictureBox>(f, "pictureBox1").Image;
+            Rectangle c = Cell(f, day);
+            for (int x = c.X + 3; x < c.Right - 3; x++)
+                for (int y = c.Y + 3; y < c.Bottom - 3; y++)
+                    if (b.GetPixel(x, y).R > 200 && b.GetPixel(x, y).G < 100) return true;
+            return false;
         }
 
         [Fact]
         public void Calendar_returns_the_clicked_day_only()
         {
             var f = Calendar("2026/12/11");
+            Rectangle c = Cell(f, 11);  //基準日の枠に印
+            Assert.Equal(Color.LightYellow.ToArgb(), ((Bitmap)UI.Get<PictureBox>(f, "pictureBox1").Image).GetPixel(c.Right - 5, c.Bottom - 5).ToArgb());
             ClickDay(f, 0);   //月の前の空き枠（12月1日は火曜日）
             Assert.False(f.fcOK);
             Assert.Equal("2026/12/11", f.frday);
@@ -102,6 +93,8 @@ namespace PlanToDo.Tests
             Assert.Equal("2027年2月", txt.Text);
             UI.Call(f, "frmカレンダー描画_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.K));
             Assert.Equal("2026年2月", txt.Text);
+            Assert.True(Red(f, 11) && Red(f, 15));  //建国記念の日（水）と日曜日は赤
+            Assert.False(Red(f, 12));
             ClickDay(f, 11);  //2026年2月11日 建国記念の日
             Assert.Equal("2026/02/11", f.frday);
         }

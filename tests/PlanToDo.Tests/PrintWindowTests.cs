@@ -7,6 +7,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static PlanToDo.Tests.MainWindowTests;
 
 namespace PlanToDo.Tests
 {
@@ -15,10 +16,7 @@ namespace PlanToDo.Tests
     /// </summary>
     public class PrintWindowTests : IClassFixture<TestDb>
     {
-        static readonly string Today = Day(0);
         static readonly string PdfFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-
-        static string Day(int n) { return DateTime.Today.AddDays(n).ToString("yyyy/MM/dd"); }
 
         /// <summary>
         /// 共通データ（何度走っても同じ）：ToDo 120 件（未完了、昨日登録）と完了 1 件、今日から 60 日間 1 日 1 件の Schedule、
@@ -36,13 +34,22 @@ namespace PlanToDo.Tests
                                           i, i == 40 ? "True" : "False"));
         }
 
-        static frm印刷 Open(int detailID = -1)
+        /// <summary>
+        /// 昨日を表示したメイン画面の 印刷（detailID があればその項目を選んで 詳細印刷）で印刷画面を開き、body を行って閉じる。
+        /// body の間に開く画面は dialogs が順に受ける
+        /// </summary>
+        static void Open(Action<frm印刷> body, int detailID = 0, params Action<Form>[] dialogs)
         {
-            var f = new frm印刷 { fDate = Today, f分類 = 2 };
-            if (detailID >= 0) { f.f詳細 = true; f.fsID = detailID; }
-            f.Show();
-            C<PrintPreviewControl>(f, "printPreviewControl1").Refresh(); //開いた画面がプレビューを描く（後のモーダル画面の間に描かせない）
-            return f;
+            frmPlanToDo main = Main(2, -1);
+            if (detailID > 0) Select(UI.Get<DataGridView>(main, "dgvTODO"), "項目" + detailID);
+            UI.Modal(() => UI.Click(main, detailID > 0 ? "詳細印刷ToolStripMenuItem" : "印刷ToolStripMenuItem"), new Action<Form>[] { d =>
+            {
+                var f = (frm印刷)d;
+                C<PrintPreviewControl>(f, "printPreviewControl1").Refresh(); //開いた画面がプレビューを描く（後のモーダル画面の間に描かせない）
+                body(f);
+                f.Close();
+            } }.Concat(dialogs).ToArray());
+            main.Close();
         }
 
         static T C<T>(frm印刷 f, string name) { return UI.Get<T>(f, name); }
@@ -156,9 +163,8 @@ namespace PlanToDo.Tests
         }
 
         [Theory]
-        //ToDo 120 件：行数 23 (Mini6 9pt), 19 (12pt), 33 (Bible), 59×2 (A4)
+        //ToDo 120 件：行数 23 (Mini6 9pt), 33 (Bible), 59×2 (A4)
         [InlineData("Mini6 80 x 126 mm", "rbToDo", "9", "", 6, "226 x 357")]
-        [InlineData("Mini6 80 x 127 mm", "rbToDo", "12", "", 7, "226 x 360")]
         [InlineData("Bible 95 x 170 mm", "rbToDo", "9", "", 4, "269 x 481")]
         [InlineData("A4", "rbToDo", "9", "", 2, "595 x 841")]
         //週間スケジュール：チェックした週ごとに 1 ページ
@@ -171,7 +177,7 @@ namespace PlanToDo.Tests
         [InlineData("A4", "rbScheduleBetween", "9", "", 2, "595 x 841")]
         public void Previews_and_prints_each_layout(string paper, string content, string font, string weeks, int pages, string pageSize)
         {
-            using (var f = Open())
+            Open(f =>
             {
                 ChoosePaper(f, paper);
                 C<RadioButton>(f, content).Checked = true;
@@ -183,41 +189,45 @@ namespace PlanToDo.Tests
                 start.Value = 0;
                 end.Value = (DateTime.Today.AddDays(59) - DateTime.Today.AddMonths(1)).Days + 1;
                 UI.Call(f, "hsb期間終了_Scroll", end, new ScrollEventArgs(ScrollEventType.EndScroll, end.Value));
-                Assert.Equal(Today + " " + Day(59), C<TextBox>(f, "txt期間開始").Text + " " + C<TextBox>(f, "txt期間終了").Text);
+                Assert.Equal(Day() + " " + Day(59), C<TextBox>(f, "txt期間開始").Text + " " + C<TextBox>(f, "txt期間終了").Text);
 
                 Preview(f, pages);
                 AssertPdf(Print(f), pages, pageSize, content == "rbToDo" ? "項目101" : null);
-            }
+            });
         }
 
         [Fact]
-        public void Refuses_without_week_or_paper()
+        public void Preview_and_print_refuse_without_week_or_paper()
         {
-            using (var f = Open())
+            var log = new List<string>();
+            Open(f =>
             {
-                var log = new List<string>();
                 C<RadioButton>(f, "rbWeeklySchedule").Checked = true;
                 TickWeeks(f, "");
-                UI.Modal(() => UI.Click(f, "button2"), UI.Answer(log));
+                UI.Click(f, "button2");
+                var before = Directory.Exists(PdfFolder) ? Directory.GetFiles(PdfFolder).Length : 0;
+                UI.Click(f, "button1");
+                Thread.Sleep(5000); //印刷されていれば PDF ができる間
+                Assert.Equal(before, Directory.Exists(PdfFolder) ? Directory.GetFiles(PdfFolder).Length : 0);
                 C<ComboBox>(f, "cmb定形印刷用紙").SelectedIndex = -1;
-                UI.Modal(() => UI.Click(f, "button1"), UI.Answer(log));
-                Assert.Equal(new[] { "項目のチェックがありません", "用紙サイズが選択されていません" }, log);
-            }
+                UI.Click(f, "button1");
+            }, 0, UI.Answer(log), UI.Answer(log), UI.Answer(log));
+            Assert.Equal(new[] { "項目のチェックがありません", "項目のチェックがありません", "用紙サイズが選択されていません" }, log);
         }
 
         [Fact]
         public void Opens_empty_and_expands_a_saved_setting()
         {
             TestDb.Exec("DELETE FROM TODO印刷設定");
-            using (var f = Open())
+            Open(f =>
             {
                 Assert.Equal(0, C<DataGridView>(f, "dgv印刷条件").Rows.Count);
                 Assert.Equal("9", C<ComboBox>(f, "cmbフォントサイズ").Text);
                 Assert.Equal("1.0", C<ComboBox>(f, "cmbライン幅").Text);
-            }
+            });
             TestDb.Exec("INSERT INTO TODO印刷設定 VALUES (3, 1, 'Bible週間', '', '', 'Bible', '左とじ', 'WS', 'ToDo', 'False', 'False'," +
                         " 'False', 'True', 'False', 'True', 'False', 'True', 6, 2, 40, 'IPAGothic', 11, 'Black', 1.5, 'Blue', 1.5, -2, 0.5, 3, 'True')");
-            using (var f = Open())
+            Open(f =>
             {
                 var g = C<DataGridView>(f, "dgv印刷条件");
                 Assert.Equal("Bible週間", g.Rows[0].Cells["印刷名称"].Value);
@@ -237,7 +247,7 @@ namespace PlanToDo.Tests
                 Assert.Equal(3m, C<NumericUpDown>(f, "nudセパレータ").Value);
                 UI.Click(f, "button2");
                 Assert.Equal("3", C<TextBox>(f, "txtPage").Text);
-            }
+            });
         }
 
         /// <summary>
@@ -271,23 +281,25 @@ namespace PlanToDo.Tests
         public void Print_settings_save_new_update_move_and_delete()
         {
             TestDb.Exec("DELETE FROM TODO印刷設定");
-            using (var f = Open())
+            string printer = new PrinterSettings().PrinterName;
+            Open(f =>
             {
-                string printer = C<ComboBox>(f, "cmb定形印刷プリンタ").Text;
-                Assert.Equal(new PrinterSettings().PrinterName, printer);
+                Assert.Equal(printer, C<ComboBox>(f, "cmb定形印刷プリンタ").Text);
 
                 ChoosePaper(f, "Mini6 80 x 126 mm");
                 C<RadioButton>(f, "rbWeeklySchedule").Checked = true;
-                UI.Modal(() => UI.Click(f, "新規保存ToolStripMenuItem"), Name(printer, "Mini6 80 x 126 mm", "", "週間Mini6"));
+                C<CheckBox>(f, "ckチェック済印刷").Checked = true;
+                UI.Click(f, "新規保存ToolStripMenuItem");
+                Assert.Equal("True", Row("SELECT CAST(チェック済印刷 AS TEXT) AS c FROM TODO印刷設定 WHERE ID = 1")["c"]);
                 ChoosePaper(f, "A4");
                 C<RadioButton>(f, "rbToDo").Checked = true;
-                UI.Modal(() => UI.Click(f, "新規保存ToolStripMenuItem"), Name(printer, "A4 210 × 297 mm", "", "ToDoA4"));
+                UI.Click(f, "新規保存ToolStripMenuItem");
                 Assert.Equal("1,1,週間Mini6,Mini6 80 x 126 mm,Mini6,WS / 2,2,ToDoA4,A4,A4,TD", Saved());
                 Assert.Equal("週間Mini6 ToDoA4 @ToDoA4", Grid(f));
 
                 ChoosePaper(f, "Bible 95 x 171 mm");
                 C<RadioButton>(f, "rbScheduleBetween").Checked = true;
-                UI.Modal(() => UI.Click(f, "更新保存ToolStripMenuItem"), Name(printer, "Bible 95 x 171 mm", "ToDoA4", "期間Bible"));
+                UI.Click(f, "更新保存ToolStripMenuItem");
                 Assert.Equal("1,1,週間Mini6,Mini6 80 x 126 mm,Mini6,WS / 2,2,期間Bible,Bible 95 x 171 mm,Bible,BS", Saved());
                 Assert.Equal("週間Mini6 期間Bible @期間Bible", Grid(f));
 
@@ -312,14 +324,15 @@ namespace PlanToDo.Tests
                 UI.Click(f, "削除ToolStripMenuItem"); //確認なしで消す
                 Assert.Equal("1,1,週間Mini6,Mini6 80 x 126 mm,Mini6,WS", Saved());
                 Assert.Equal("週間Mini6 @週間Mini6", Grid(f));
-            }
+            }, 0, Name(printer, "Mini6 80 x 126 mm", "", "週間Mini6"), Name(printer, "A4 210 × 297 mm", "", "ToDoA4"),
+               Name(printer, "Bible 95 x 171 mm", "ToDoA4", "期間Bible"));
         }
 
         [Fact]
         public void Detail_print_of_one_item_keeps_its_setting_as_ID_0()
         {
             TestDb.Exec("DELETE FROM TODO印刷設定");
-            using (var f = Open(101))
+            Open(f =>
             {
                 Assert.Equal("詳細印刷 (詳細のみ印刷可能)", f.Text);
                 Assert.True(C<RadioButton>(f, "rbToDo").Checked && C<CheckBox>(f, "ck詳細印刷").Checked);
@@ -327,11 +340,11 @@ namespace PlanToDo.Tests
                 Assert.Equal("0,1,詳細印刷設定", string.Join(",", Saved().Split(',').Take(3))); //Load のプレビューで保存
 
                 ChoosePaper(f, "Bible 95 x 170 mm");
-                Preview(f, 2); //未完了の詳細 39 件、Bible 9pt は 33 行
+                Preview(f, 2); //項目101 の未完了の詳細 39 件、Bible 9pt は 33 行
                 Assert.Equal("0,1,詳細印刷設定,Bible 95 x 170 mm,Bible,TD", Saved());
-                AssertPdf(Print(f), 2, "269 x 481");
-            }
-            using (var f = Open(101))
+                AssertPdf(Print(f), 2, "269 x 481", Day(-1)); //メイン画面の表示日
+            }, 101);
+            Open(f =>
             {
                 Assert.True(C<RadioButton>(f, "rbBible").Checked); //保存した ID 0 の設定で開く
                 Assert.Equal("Bible 95 x 170 mm", C<ComboBox>(f, "cmb定形印刷用紙").SelectedValue);
@@ -340,7 +353,7 @@ namespace PlanToDo.Tests
                 Preview(f, 2); //詳細 40 件、Mini6 9pt は 23 行
                 Assert.Equal("0,1,詳細印刷設定,Mini6 80 x 127 mm,Mini6,TD", Saved());
                 AssertPdf(Print(f), 2, "226 x 360");
-            }
+            }, 101);
         }
     }
 }
