@@ -135,8 +135,8 @@ namespace PlanToDo.Tests
         {
             TestDb.Exec("INSERT INTO TODOパターン主項目 VALUES (50, 50, '出張'), (51, 51, '空')");
             TestDb.Exec("INSERT INTO TODOパターン詳細項目 VALUES (50, 1, 1, '切符', 'Red', 'White', 'True'), (50, 2, 2, '宿', 'Black', 'White', 'False')");
-            int id = Item(2, "大阪出張", Day());
             Item(2, "他の項目", Day());
+            int id = Item(2, "大阪出張", Day());
             TestDb.Exec("INSERT INTO TODO詳細 VALUES (" + id + ", 3, 1, '既存', 'True', '" + Day() + "', 'Black', 'White', 'False')");
 
             frmPlanToDo main = Main(2);
