@@ -63,7 +63,7 @@ namespace PlanToDo
             }
 
             var font1 = new System.Drawing.Font(fontFamily, Convert.ToInt32(cmbフォントサイズ.Text));
-            var font2 = new System.Drawing.Font("ＭＳ　Ｐゴシック", 12);
+            var font2 = new System.Drawing.Font("ＭＳ Ｐゴシック", 12);
             var font3 = new System.Drawing.Font("ＭＳ Ｐゴシック", 9);
 
             // 印刷単位を変更する（1/300 インチ）
@@ -237,7 +237,7 @@ namespace PlanToDo
             }
 
             var font1 = new System.Drawing.Font(fontFamily, Convert.ToInt32(cmbフォントサイズ.Text));
-            var font2 = new System.Drawing.Font("ＭＳ　Ｐゴシック", 13);                  // 日付
+            var font2 = new System.Drawing.Font("ＭＳ Ｐゴシック", 13);                  // 日付
             var font3 = new System.Drawing.Font("ＭＳ Ｐゴシック", 6);                     // 週
             var font4 = new System.Drawing.Font("ＭＳ Ｐゴシック", 7);                     // 曜日
             var font5 = new System.Drawing.Font("ＭＳ Ｐゴシック", 6);                     // 曜日小

@@ -609,7 +609,7 @@ namespace PlanToDo
     {
       Color c;
 
-      colorDialog1.ShowDialog();
+      if (colorDialog1.ShowDialog() != DialogResult.OK) return;
       c = colorDialog1.Color;
 
       文字色 = colorDialog1.Color.Name;
@@ -622,7 +622,7 @@ namespace PlanToDo
     {
       Color c;
 
-      colorDialog1.ShowDialog();
+      if (colorDialog1.ShowDialog() != DialogResult.OK) return;
       c = colorDialog1.Color;
 
       背景色 = colorDialog1.Color.Name;
@@ -765,7 +765,7 @@ namespace PlanToDo
         txtTime.Enabled = false;
         btnTime.Enabled = false;
         txtTime.TabStop = false;
-        txtTime.TabStop = false;
+        btnTime.TabStop = false;
       }
 
       if (y && n)

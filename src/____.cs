@@ -60,7 +60,7 @@ namespace PlanToDo
                 // ホイールでスクロールした分ずれてしまうため、
                 // マウスで選択された現在のセルの状態を更新して正常化
                 DataGridViewCell nowCell = dgv分類[e.ColumnIndex, e.RowIndex];
-                nowCell.Selected = true;
+                dgv分類.CurrentCell = nowCell;
             }
         }
 
@@ -253,7 +253,10 @@ namespace PlanToDo
                 frmMsgBox.ShowDialog();
                 blnResult = frmMsgBox.Result;
                 if (blnResult == false)
+                {
+                    frmMsgBox.Dispose();
                     return;
+                }
                 frmMsgBox.Message = "分類[" + str分類名 + "]の全データを削除します。\r\n【" + 完了cnt + "件】\r\nこの分類のデータは永久に削除されます。OK?";
                 frmMsgBox.NoButton = true;
                 frmMsgBox.ShowDialog();

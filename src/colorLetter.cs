@@ -22,6 +22,7 @@ namespace PlanToDo
 
         private int 色ID(int 分類, string 日付, bool 完了)
         {
+            if (完了) return 4;
             if (分類 != 1) return 1;
             return new InputCheck().休日(日付.Substring(0, 10)) ? 3 : 2;
         }

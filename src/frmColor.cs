@@ -97,7 +97,7 @@ namespace PlanToDo
                 }
                 else
                 {
-                    dgv表示色["項目名", i].Style.BackColor = Color.Black;
+                    dgv表示色["項目名", i].Style.ForeColor = Color.Black;
                 }
                 if (dgv表示色["背景色", i].Value != null)
                 {
@@ -127,7 +127,7 @@ namespace PlanToDo
             if (e.Button == MouseButtons.Right && e.ColumnIndex >= 0 && e.RowIndex >= 0)
             {
                 DataGridViewCell c = dgv表示色[e.ColumnIndex, e.RowIndex];
-                c.Selected = true;
+                dgv表示色.CurrentCell = c;
             }
         }
 
@@ -140,7 +140,7 @@ namespace PlanToDo
             F.f背景色 = "White";
             F.ShowDialog();
             F.Dispose();
-            if (vmode == true) v一覧表示(); else 一覧表示();
+            if (toolStripComboBox規定色.Text == "表示しない") v一覧表示(); else 一覧表示();
             着色();
         }
 
@@ -156,7 +156,7 @@ namespace PlanToDo
             F.f背景色 = Convert.ToString(dgv表示色.CurrentRow.Cells["背景色"].Value);
             F.ShowDialog();
             F.Dispose();
-            if (vmode == true) v一覧表示(); else 一覧表示();
+            if (toolStripComboBox規定色.Text == "表示しない") v一覧表示(); else 一覧表示();
             着色();
         }
 
@@ -189,6 +189,7 @@ namespace PlanToDo
                     F.NoButton = false;
                     F.ShowDialog();
                     F.Dispose();
+                    DB.Close();
                     return;
                 }
                 else
@@ -199,13 +200,13 @@ namespace PlanToDo
                     F.ShowDialog();
                     bool bResult = F.Result;
                     F.Dispose();
-                    if (bResult == false) { return; }
+                    if (bResult == false) { DB.Close(); return; }
                     DR.Delete();
                     DA.Update(DT);
                 }
             }
             DB.Close();
-            if (vmode == true) v一覧表示(); else 一覧表示();
+            if (toolStripComboBox規定色.Text == "表示しない") v一覧表示(); else 一覧表示();
             着色();
         }
 

@@ -125,7 +125,7 @@ namespace PlanToDo
             {
                 更新登録();
             }
-            Close();
+            if (txt項目名.Text != "") Close();
         }
 
         private void 新規登録()
@@ -243,7 +243,7 @@ namespace PlanToDo
         private void btn文字色_Click(object sender, EventArgs e)
         {
 
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             文字色 = colorDialog1.Color.Name.ToString();
             txt文字色.BackColor = colorDialog1.Color;
             txt項目名.ForeColor = colorDialog1.Color;
@@ -253,7 +253,7 @@ namespace PlanToDo
         private void btn背景色_Click(object sender, EventArgs e)
         {
 
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             背景色 = colorDialog1.Color.Name.ToString();
             txt背景色.BackColor = colorDialog1.Color;
             txt項目名.BackColor = colorDialog1.Color;

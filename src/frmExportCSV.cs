@@ -89,9 +89,8 @@ namespace PlanToDo
 
 			//上書き確認を表示しない
 			saveFileDialog1.OverwritePrompt = false;
-			saveFileDialog1.ShowDialog();
-
-			txtエクスポートファイル名.Text = saveFileDialog1.FileName;
+			if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+				txtエクスポートファイル名.Text = saveFileDialog1.FileName;
 			saveFileDialog1.Dispose();
 		}
 

@@ -115,6 +115,7 @@ namespace PlanToDo {
                 m.Message = "項目のチェックがありません";
                 m.NoButton = false;
                 m.ShowDialog();
+                m.Dispose();
                 return;
             }
 
@@ -461,7 +462,7 @@ namespace PlanToDo {
                 }
             }
             Font f = new Font(ff, Convert.ToInt32(cmbフォントサイズ.Text));
-            Font Systemfont = new Font("ＭＳ　Ｐゴシック", 12f);
+            Font Systemfont = new Font("ＭＳ Ｐゴシック", 12f);
             Font ff2 = new Font("ＭＳ Ｐゴシック", 9f);
             //phにユニットを設定しないとインクジェットバー以内に文字位置がおさまらなくなるのでここで設定しておく                        
             g.PageUnit = GraphicsUnit.Document;

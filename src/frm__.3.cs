@@ -69,7 +69,7 @@ namespace PlanToDo
                 }
             }
             Font drawFont = new Font(ff, Convert.ToInt32(cmbフォントサイズ.Text));
-            Font drawFont2 = new Font("ＭＳ\u3000Ｐゴシック", 13F);
+            Font drawFont2 = new Font("ＭＳ Ｐゴシック", 13F);
             Font drawFont3 = new Font("ＭＳ Ｐゴシック", 6);
             Font drawFont32 = new Font("ＭＳ Ｐゴシック", 7);
             Font drawFont33 = new Font("ＭＳ Ｐゴシック", 6);
@@ -312,7 +312,7 @@ namespace PlanToDo
             float iWidth = 65 * fUnit;
             float iWidth2 = 13 * fUnit + (Convert.ToInt32(cmbフォントサイズ.Text) - 7) * 2 * fUnit + Convert.ToSingle(nudセパレータ.Value) * fUnit;
             float iSep1 = iWidth2 - 0.5f * fUnit;
-            float iSep2 = iWidth2 + 0.2f + fUnit;
+            float iSep2 = iWidth2 + 0.2f * fUnit;
 
             string strColor = ライン色;
             if (strColor.Substring(0, 2) == "ff")
@@ -341,7 +341,7 @@ namespace PlanToDo
                 }
             }
             Font drawFont = new Font(ff, Convert.ToInt32(cmbフォントサイズ.Text));
-            Font drawFont2 = new Font("ＭＳ\u3000Ｐゴシック", 12F);
+            Font drawFont2 = new Font("ＭＳ Ｐゴシック", 12F);
             Font drawFont3 = new Font("ＭＳ Ｐゴシック", 8F);
             g.PageUnit = System.Drawing.GraphicsUnit.Document;
             g.DrawString("Schedule", drawFont2, drawBrush3, MarginHorizontal, MarginVertical - 6 * fUnit);

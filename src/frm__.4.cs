@@ -32,7 +32,7 @@ namespace PlanToDo
             float Cell範囲横 = 80 * ミリ;
             float Cell欄右端 = 13 * ミリ + ((Convert.ToInt32(cmbフォントサイズ.Text) - 7)) * 2 * ミリ + (float)nudセパレータ.Value * ミリ;  //間隔は文字サイズで調節
             float Cell欄左端 = Cell欄右端 - 0.5f * ミリ;
-            float Cell右端 = Cell欄右端 + 0.2f + ミリ;
+            float Cell右端 = Cell欄右端 + 0.2f * ミリ;
 
             //ペン
             string tmp = ライン色;
@@ -63,7 +63,7 @@ namespace PlanToDo
 
             //フォント
             Font f = new Font(ffセリフ, (float)Convert.ToInt32(cmbフォントサイズ.Text));
-            Font fMidashi = new Font("ＭＳ　Ｐゴシック", 12);
+            Font fMidashi = new Font("ＭＳ Ｐゴシック", 12);
             Font fPage = new Font("ＭＳ Ｐゴシック", 8);
 
             g.PageUnit = GraphicsUnit.Document;     //座標の基となる単位を指定
@@ -202,7 +202,7 @@ namespace PlanToDo
 
             //フォント設定
             Font f = new Font(ffセリフ, (float)Convert.ToInt32(cmbフォントサイズ.Text));
-            Font fMidashi = new Font("ＭＳ　Ｐゴシック", 12);
+            Font fMidashi = new Font("ＭＳ Ｐゴシック", 12);
             Font fPage = new Font("ＭＳ Ｐゴシック", 9);
 
             g.PageUnit = GraphicsUnit.Document;     //座標の基となる単位を指定

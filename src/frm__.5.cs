@@ -68,7 +68,7 @@ namespace PlanToDo
 				}
 			}
 			System.Drawing.Font ProtFontx = new System.Drawing.Font(prnFontFamily, Convert.ToInt32(cmbフォントサイズ.Text));
-			System.Drawing.Font ProtFont = new System.Drawing.Font("ＭＳ　Ｐゴシック", 18);
+			System.Drawing.Font ProtFont = new System.Drawing.Font("ＭＳ Ｐゴシック", 18);
 			System.Drawing.Font sFont = new System.Drawing.Font("ＭＳ Ｐゴシック", 8);
 			System.Drawing.Font cFont = new System.Drawing.Font("ＭＳ Ｐゴシック", 7);
 			System.Drawing.Font kFont = new System.Drawing.Font("ＭＳ Ｐゴシック", 8);
@@ -265,7 +265,7 @@ namespace PlanToDo
 			float w = 90 * basePitch;		// 印刷幅
 			float x = (13*basePitch) + ((Convert.ToInt32(cmbフォントサイズ.Text) -7 ) * 2 *basePitch) + (((float)nudセパレータ.Value) * basePitch);	// 罫線の位置
 			float y = x - 0.5f * basePitch;	// 日付の文字位置
-			float z = x +0.2f + basePitch;	// 内容の文字位置
+			float z = x +0.2f * basePitch;	// 内容の文字位置
 			float pageWidth = 100 * basePitch;	//　見開きの右頁開始位置調整
 						
 			System.Drawing.Color c;
@@ -294,7 +294,7 @@ namespace PlanToDo
 			}
 
 			System.Drawing.Font ProtFontx = new System.Drawing.Font(prnFontFamily, Convert.ToInt32(cmbフォントサイズ.Text));
-			System.Drawing.Font ProtFont = new System.Drawing.Font("ＭＳ　Ｐゴシック", 12);
+			System.Drawing.Font ProtFont = new System.Drawing.Font("ＭＳ Ｐゴシック", 12);
 			System.Drawing.Font sFont = new System.Drawing.Font("ＭＳ Ｐゴシック", 8);
 
 			g.PageUnit = GraphicsUnit.Document;

@@ -40,7 +40,7 @@ namespace PlanToDo
             Font f12 = new Font("ＭＳ Ｐ明朝", 12);
             Font f9 = new Font("ＭＳ Ｐ明朝", 9);
             Font f7 = new Font("ＭＳ Ｐ明朝", 7);
-            Font f12g = new Font("ＭＳ　Ｐゴシック", 12);
+            Font f12g = new Font("ＭＳ Ｐゴシック", 12);
             Font f9g = new Font("ＭＳ Ｐゴシック", 9);
             Font f7g = new Font("ＭＳ Ｐゴシック", 7);
             Font f9k = new Font("ＭＳ ゴシック", 9);
@@ -128,7 +128,7 @@ namespace PlanToDo
             Font f12 = new Font("ＭＳ Ｐ明朝", 12);
             Font f9 = new Font("ＭＳ Ｐ明朝", 9);
             Font f7 = new Font("ＭＳ Ｐ明朝", 7);
-            Font f12g = new Font("ＭＳ　Ｐゴシック", 12);
+            Font f12g = new Font("ＭＳ Ｐゴシック", 12);
             Font f9g = new Font("ＭＳ Ｐゴシック", 9);
             Font f7g = new Font("ＭＳ Ｐゴシック", 7);
             Font f9k = new Font("ＭＳ ゴシック", 9);
@@ -569,7 +569,6 @@ namespace PlanToDo
                 }
                 dr["TODO分類"] = cmb分類.Text;
                 dr["チェック済印刷"] = ckチェック済印刷.Checked;
-                dr["チェック済印刷"] = false;
                 dr["詳細印刷"] = ck詳細印刷.Checked;
                 dr["今週"] = ck今週.Checked;
                 dr["来週"] = ck来週.Checked;

@@ -76,7 +76,7 @@ namespace PlanToDo
             if (e.Button == MouseButtons.Right && e.ColumnIndex >= 0 && e.RowIndex >= 0)
             {
                 DataGridViewCell cell = this.dgv印刷条件[e.ColumnIndex, e.RowIndex];
-                cell.Selected = true;
+                dgv印刷条件.CurrentCell = cell;
             }
         }
 

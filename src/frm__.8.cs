@@ -174,7 +174,7 @@ namespace PlanToDo
 
         private void btn文字色_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             Color click_color = colorDialog1.Color;
 
             文字色 = colorDialog1.Color.Name;
@@ -186,7 +186,7 @@ namespace PlanToDo
 
         private void btn背景色_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             Color click_color = colorDialog1.Color;
 
             背景色 = colorDialog1.Color.Name;
@@ -303,7 +303,7 @@ namespace PlanToDo
                 }
             }
 
-            更新登録();
+            if (更新登録() == false) return;
             change = true;
             if (分類 == 1)
             {
@@ -312,7 +312,7 @@ namespace PlanToDo
             this.Close();
         }
 
-        private void 更新登録()
+        private bool 更新登録()
         {
             InputCheck ic = new InputCheck();
             //----------------------------------------------------
@@ -325,7 +325,7 @@ namespace PlanToDo
                 {
                     txtTime.ForeColor = Color.Red;
                     txtTime.Focus();
-                    return;
+                    return false;
                 }
                 txtTime.ForeColor = Color.Black;
             }
@@ -353,8 +353,8 @@ namespace PlanToDo
                 frm.Message = "データの特定が出来ません\r\n「整理」を試みてください";
                 frm.NoButton = false;
                 frm.ShowDialog();
-
-                return;
+                frm.Dispose();
+                return false;
             }
             drow = dtbl.Rows[0];
 
@@ -406,6 +406,7 @@ namespace PlanToDo
 
             adapter.Update(dtbl);
             con.Close();
+            return true;
         }
 
         private void btnColor_Click(object sender, EventArgs e)

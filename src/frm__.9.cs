@@ -574,7 +574,7 @@ namespace PlanToDo
 
         private void btn文字色_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             txt文字色.BackColor = colorDialog1.Color;
             txt項目名.ForeColor = colorDialog1.Color;
             文字色 = colorDialog1.Color.Name;
@@ -582,7 +582,7 @@ namespace PlanToDo
 
         private void btn背景色_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             txt背景色.BackColor = colorDialog1.Color;
             txt項目名.BackColor = colorDialog1.Color;
             背景色 = colorDialog1.Color.Name;

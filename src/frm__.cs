@@ -289,6 +289,7 @@ namespace PlanToDo
             dt = ds.Tables["R"];
             if (dt.Rows.Count == 0)
             {
+                sq.Close();
                 return;
             }
             DataRow r = null;
@@ -572,7 +573,7 @@ namespace PlanToDo
 
         private void btn文字色_Click(object sender, EventArgs e)
         {
-            this.colorDialog1.ShowDialog();
+            if (this.colorDialog1.ShowDialog() != DialogResult.OK) return;
             this.文字色 = this.colorDialog1.Color.Name;
             txt文字色.BackColor = this.colorDialog1.Color;
             this.colorDialog1.Dispose();
@@ -580,7 +581,7 @@ namespace PlanToDo
 
         private void button3_Click(object sender, EventArgs e)
         {
-            this.colorDialog1.ShowDialog();
+            if (this.colorDialog1.ShowDialog() != DialogResult.OK) return;
             this.ライン色 = this.colorDialog1.Color.Name;
             txtライン色.BackColor = this.colorDialog1.Color;
             this.colorDialog1.Dispose();

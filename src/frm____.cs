@@ -343,7 +343,7 @@ namespace PlanToDo
         #endregion カラー関連
         private void btn文字色_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             Color col = colorDialog1.Color;
             this.文字色 = colorDialog1.Color.Name;
             txt文字色.BackColor = colorDialog1.Color;
@@ -353,7 +353,7 @@ namespace PlanToDo
 
         private void btn背景色_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             Color col = colorDialog1.Color;
             this.背景色 = colorDialog1.Color.Name;
             txt背景色.BackColor = colorDialog1.Color;

@@ -401,7 +401,7 @@ namespace PlanToDo
 
         private void dgv主項目_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv主項目.CurrentCell == null) { return; }
+            if (dgv主項目.CurrentCell == null || e.RowIndex < 0) { return; }
 
             int pID = Convert.ToInt32 ( dgv主項目.CurrentRow.Cells["sID"].Value );
 

@@ -25,6 +25,17 @@ namespace PlanToDo.Tests
             d.CurrentCell = d.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[列].Value) == Convert.ToString(値)).Cells[列];
         }
 
+        /// <summary>グリッドで 列 が 値 の行を右クリックする（コンテキストメニューを開く前）</summary>
+        internal static void RightClick(Form f, string grid, string 列, object 値)
+        {
+            DataGridView d = UI.Get<DataGridView>(f, grid);
+            int i = d.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[列].Value) == Convert.ToString(値)).Index;
+            UI.Call(f, grid + "_CellMouseDown", d, new DataGridViewCellMouseEventArgs(d.Columns[列].Index, i, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
+        }
+
+        /// <summary>色の選択画面を取消で閉じる</summary>
+        internal static readonly Action<Form> Cancel = c => c.Close();
+
         static string Categories()
         {
             return string.Join(",", TestDb.Query("SELECT 分類名 FROM TODO分類 ORDER BY No").Rows.Cast<DataRow>().Select(r => r[0]));
@@ -43,7 +54,7 @@ namespace PlanToDo.Tests
                 UI.Click(d, "修正ToolStripMenuItem");
                 Assert.EndsWith(",遊び,仕事", Categories());
                 UI.Click(d, "下へToolStripMenuItem1");
-                Pick(d, "dgv分類", "分類名", "ToDo");
+                RightClick(d, "dgv分類", "分類名", "ToDo");
                 UI.Click(d, "修正ToolStripMenuItem");
                 d.Close();
             }, Name("仕事"), Name("趣味"), Name("遊び"), UI.Answer(log));
@@ -103,9 +114,18 @@ namespace PlanToDo.Tests
                 Pick(d, "dgv表示色", "項目名", "完了");
                 UI.Click(d, "削除ToolStripMenuItem");
                 d.Close();
-            }, c => { UI.Set(c, "文字色", "ff80ff80"); UI.Set(c, "背景色", "Navy"); Name("薄緑")(c); },
+            }, c =>
+            {
+                UI.Set(c, "文字色", "ff80ff80");
+                UI.Set(c, "背景色", "Navy");
+                UI.Click(c, "btn登録");  //名前が空なら閉じない
+                Assert.Equal(DialogResult.None, c.DialogResult);
+                UI.Click(c, "btn文字色");  //取消した色はそのまま
+                UI.Click(c, "btn背景色");
+                Name("薄緑")(c);
+            }, UI.Answer(log), Cancel, Cancel,
                c => { Assert.Equal("Color更新", c.Text); Name("若草")(c); }, UI.Answer(log));
-            Assert.Equal(new[] { "規定の色は削除できません" }, log);
+            Assert.Equal(new[] { "色の名称を入れて下さい", "規定の色は削除できません" }, log);
             DataRow r = Row("SELECT * FROM TODOColor WHERE ID = 11");
             Assert.Equal(new object[] { "若草", "ff80ff80", "Navy", false }, new[] { r["項目名"], r["文字色"], r["背景色"], r["削除不能"] });
 
@@ -124,11 +144,12 @@ namespace PlanToDo.Tests
 
             UI.Modal(() => UI.Click(f, "表示色設定ToolStripMenuItem"), d =>
             {
-                Pick(d, "dgv表示色", "項目名", "若草");
+                Pick(d, "dgv表示色", "項目名", "完了");
+                RightClick(d, "dgv表示色", "項目名", "若草");
                 UI.Click(d, "削除ToolStripMenuItem");
                 d.Close();
             }, UI.Answer(log));
-            Assert.Equal("削除確認\r\n\r\n【若草】\r\n", log[1]);
+            Assert.Equal("削除確認\r\n\r\n【若草】\r\n", log[2]);
             Assert.Empty(TestDb.Query("SELECT * FROM TODOColor WHERE ID = 11").Rows);
             f.Close();
         }

@@ -166,7 +166,7 @@ namespace PlanToDo.Tests
         public void Edit_item_refuses_future_and_before_registration_completion_dates()
         {
             var log = new List<string>();
-            int id = Item(2, "修正元", Day(-2), 0, Day(-1));
+            int id = Item(2, "修正元", Day(-2), 0, Day(-1), "Navy", "Yellow");
             frmPlanToDo f = Main(2, -1);
             Assert.Equal(Day(-1), UI.Get<TextBox>(f, "txt日付").Text);
             Select(UI.Get<DataGridView>(f, "dgvTODO"), "修正元");
@@ -180,12 +180,29 @@ namespace PlanToDo.Tests
                 完了.Value = 0;
                 UI.Get<HScrollBar>(d, "hsb登録日").Value = -1;
                 UI.Get<TextBox>(d, "txt項目名").Text = "修正後";
+                UI.Click(d, "btn文字色");  //取消した色はそのまま
+                UI.Click(d, "btn背景色");
                 UI.Click(d, "btn登録");
-            }, UI.Answer(log), UI.Answer(log));
+            }, UI.Answer(log), UI.Answer(log), CategoryColourCsvTests.Cancel, CategoryColourCsvTests.Cancel);
             Assert.Equal(new[] { "完了日を未来にすることはできません。\r\n（ただし、登録日と同日なら可）", "完了日が登録日の前です。\r\n登録できません" }, log);
             DataRow r = Row("SELECT * FROM TODOリスト WHERE ID = " + id);
-            Assert.Equal(new object[] { "修正後", Day(-3), Day(-1), true }, new[] { r["項目名"], r["登録日"], r["完了日"], r["完了チェック"] });
+            Assert.Equal(new object[] { "修正後", Day(-3), Day(-1), true, "Navy", "Yellow" }, new[] { r["項目名"], r["登録日"], r["完了日"], r["完了チェック"], r["文字色"], r["背景色"] });
             Assert.Contains("修正後", Names(UI.Get<DataGridView>(f, "dgvTODO"), "項目名"));
+
+            int sid = Item(1, "会議修正", Day(-1), 900);
+            UI.Get<ComboBox>(f, "cmb分類").SelectedValue = 1;
+            Select(UI.Get<DataGridView>(f, "dgvTODO"), "会議修正");
+            UI.Modal(() => UI.Click(f, "修正ToolStripMenuItem"), d =>
+            {
+                MaskedTextBox t = UI.Get<MaskedTextBox>(d, "txtTime");
+                t.Text = "2561";
+                UI.Click(d, "btn登録");  //誤った時刻では閉じない
+                Assert.Equal(Color.Red, t.ForeColor);
+                Assert.False(((frm修正)d).Change);
+                t.Text = "1030";
+                UI.Click(d, "btn登録");
+            });
+            Assert.Equal(1030L, Row("SELECT * FROM TODOリスト WHERE ID = " + sid)["時刻"]);
             f.Close();
         }
 
@@ -235,14 +252,18 @@ namespace PlanToDo.Tests
         public void New_sub_item_then_duplicate_it()
         {
             int id = Item(2, "親", Day());
+            TestDb.Exec("UPDATE TODOColor SET 文字色 = 'Green' WHERE ID = 10");
             frmPlanToDo f = Main(2);
             Select(UI.Get<DataGridView>(f, "dgvTODO"), "親");
             UI.Modal(() => UI.Click(f, "詳細新規ToolStripMenuItem"), d =>
             {
                 Assert.EndsWith(". 親", d.Text);
                 UI.Get<TextBox>(d, "txt項目名").Text = "子1";
+                UI.Click(d, "btn文字色");  //取消した色はそのまま
+                UI.Click(d, "btn背景色");
                 UI.Click(d, "btn登録");
-            });
+            }, CategoryColourCsvTests.Cancel, CategoryColourCsvTests.Cancel);
+            TestDb.Exec("UPDATE TODOColor SET 文字色 = 'Black' WHERE ID = 10");
             DataGridView s = UI.Get<DataGridView>(f, "dgv詳細");
             Select(s, "子1");
             UI.Modal(() => UI.Click(f, "詳細複製ToolStripMenuItem"), d =>
@@ -253,8 +274,8 @@ namespace PlanToDo.Tests
                 UI.Click(d, "btn登録");
             });
             DataTable t = TestDb.Query("SELECT * FROM TODO詳細 WHERE ID = " + id + " ORDER BY No");
-            Assert.Equal(new[] { "1,1,子1,False,Black", "2,2,子2,False,Black" },
-                t.Rows.Cast<DataRow>().Select(x => x["ID2"] + "," + x["No"] + "," + x["項目名"] + "," + x["完了チェック"] + "," + x["文字色"]));
+            Assert.Equal(new[] { "1,1,子1,False,Green,White", "2,2,子2,False,Green,White" },
+                t.Rows.Cast<DataRow>().Select(x => x["ID2"] + "," + x["No"] + "," + x["項目名"] + "," + x["完了チェック"] + "," + x["文字色"] + "," + x["背景色"]));
             Assert.Equal(new[] { "子1", "子2" }, Names(s, "詳細項目名"));
             f.Close();
         }

@@ -70,8 +70,14 @@ namespace PlanToDo.Tests
                 Assert.Equal(unchecked((int)0xffffff80), 詳細.Rows[1].Cells["パターン項目名"].Style.BackColor.ToArgb());
                 f.Close();
             }, Name("朝の準備"), Name("朝の支度"), Name("洗顔"), Name("朝食"),
-               d => { UI.Get<TextBox>(d, "txt項目名").Text = "朝食を取る"; UI.Click(d, "btnColor"); UI.Click(d, "btn登録"); },
-               c => UI.Click(c, "適用ToolStripMenuItem"));
+               d =>
+               {
+                   UI.Get<TextBox>(d, "txt項目名").Text = "朝食を取る";
+                   UI.Click(d, "btnColor");
+                   UI.Click(d, "btn文字色");  //取消した色はそのまま
+                   UI.Click(d, "btn背景色");
+                   UI.Click(d, "btn登録");
+               }, c => UI.Click(c, "適用ToolStripMenuItem"), CategoryColourCsvTests.Cancel, CategoryColourCsvTests.Cancel);
             main.Close();
         }
     }
@@ -90,7 +96,7 @@ namespace PlanToDo.Tests
                 var 詳細 = UI.Get<DataGridView>(f, "dgv予定詳細");
 
                 UI.Click(f, "新規ToolStripMenuItem");
-                Assert.Equal(new[] { "1|1|1|930|会議|Blue|White|False" }, PP.Rows("SELECT * FROM TODO予定"));
+                Assert.Equal(new[] { "1|1|1|930|会議|Blue|White|False" }, PP.Rows("SELECT * FROM TODO予定"));  //取消した色はそのまま
                 Assert.Equal(new[] { "09:30" }, PP.Col(予定, "時刻"));
                 Assert.Equal(Color.Blue.ToArgb(), 予定.Rows[0].Cells["予定項目名"].Style.ForeColor.ToArgb());
 
@@ -115,8 +121,10 @@ namespace PlanToDo.Tests
                 Assert.Equal("Schedule", UI.Get<ComboBox>(d, "cmb分類").Text);  //メイン画面の分類
                 Assert.True(UI.Get<MaskedTextBox>(d, "txtTime").Enabled);
                 UI.Get<MaskedTextBox>(d, "txtTime").Text = "0930";
+                UI.Click(d, "btn文字色");
+                UI.Click(d, "btn背景色");
                 Name("会議")(d);
-            }, d =>
+            }, CategoryColourCsvTests.Cancel, CategoryColourCsvTests.Cancel, d =>
             {
                 shown = UI.Get<MaskedTextBox>(d, "txtTime").Text + " " + UI.Get<TextBox>(d, "txt項目名").Text;
                 UI.Get<MaskedTextBox>(d, "txtTime").Text = "1400";
@@ -147,7 +155,12 @@ namespace PlanToDo.Tests
             Assert.Equal(new[] { "Red|White|True|" }, PP.Rows("SELECT 文字色, 背景色, Bold, 完了日 FROM TODO詳細 WHERE ID2 = 4"));
             Assert.Equal(new[] { "既存", "切符", "宿" }, PP.Col(UI.Get<DataGridView>(main, "dgv詳細"), "詳細項目名"));
 
-            UI.Modal(() => UI.Click(main, "詳細パターン適用ToolStripMenuItem"), d => PP.Apply(d, "空"));
+            UI.Modal(() => UI.Click(main, "詳細パターン適用ToolStripMenuItem"), d =>
+            {
+                var g = UI.Get<DataGridView>(d, "dgv主項目");
+                UI.Call(d, "dgv主項目_CellDoubleClick", g, new DataGridViewCellEventArgs(1, -1));  //見出しのダブルクリックでは適用しない
+                PP.Apply(d, "空");
+            });
             Assert.Equal(3, TestDb.Query("SELECT * FROM TODO詳細").Rows.Count);
             main.Close();
         }

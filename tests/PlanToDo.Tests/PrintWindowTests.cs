@@ -320,7 +320,6 @@ namespace PlanToDo.Tests
 
                 UI.Call(f, "dgv印刷条件_CellMouseDown", g, new DataGridViewCellMouseEventArgs(2, 1, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
                 Assert.True(g[2, 1].Selected); //右クリックした行を選ぶ
-                g.CurrentCell = g["印刷名称", 1];
                 UI.Click(f, "削除ToolStripMenuItem"); //確認なしで消す
                 Assert.Equal("1,1,週間Mini6,Mini6 80 x 126 mm,Mini6,WS", Saved());
                 Assert.Equal("週間Mini6 @週間Mini6", Grid(f));
