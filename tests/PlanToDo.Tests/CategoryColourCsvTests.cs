@@ -18,23 +18,25 @@ namespace PlanToDo.Tests
         readonly TestDb db;
         public CategoryColourCsvTests(TestDb db) { this.db = db; }
 
+        /// <summary>グリッドで 列 が 値 の行</summary>
+        static DataGridViewRow RowOf(DataGridView d, string 列, object 値)
+        {
+            return d.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[列].Value) == Convert.ToString(値));
+        }
+
         /// <summary>グリッドで 列 が 値 の行を選ぶ</summary>
         static void Pick(Form f, string grid, string 列, object 値)
         {
             DataGridView d = UI.Get<DataGridView>(f, grid);
-            d.CurrentCell = d.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[列].Value) == Convert.ToString(値)).Cells[列];
+            d.CurrentCell = RowOf(d, 列, 値).Cells[列];
         }
 
         /// <summary>グリッドで 列 が 値 の行を右クリックする（コンテキストメニューを開く前）</summary>
-        internal static void RightClick(Form f, string grid, string 列, object 値)
+        static void RightClick(Form f, string grid, string 列, object 値)
         {
             DataGridView d = UI.Get<DataGridView>(f, grid);
-            int i = d.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[列].Value) == Convert.ToString(値)).Index;
-            UI.Call(f, grid + "_CellMouseDown", d, new DataGridViewCellMouseEventArgs(d.Columns[列].Index, i, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
+            UI.Call(f, grid + "_CellMouseDown", d, new DataGridViewCellMouseEventArgs(d.Columns[列].Index, RowOf(d, 列, 値).Index, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
         }
-
-        /// <summary>色の選択画面を取消で閉じる</summary>
-        internal static readonly Action<Form> Cancel = c => c.Close();
 
         static string Categories()
         {
@@ -123,7 +125,7 @@ namespace PlanToDo.Tests
                 UI.Click(c, "btn文字色");  //取消した色はそのまま
                 UI.Click(c, "btn背景色");
                 Name("薄緑")(c);
-            }, UI.Answer(log), Cancel, Cancel,
+            }, UI.Answer(log), UI.Cancel, UI.Cancel,
                c => { Assert.Equal("Color更新", c.Text); Name("若草")(c); }, UI.Answer(log));
             Assert.Equal(new[] { "色の名称を入れて下さい", "規定の色は削除できません" }, log);
             DataRow r = Row("SELECT * FROM TODOColor WHERE ID = 11");

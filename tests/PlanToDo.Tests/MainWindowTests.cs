@@ -183,7 +183,7 @@ namespace PlanToDo.Tests
                 UI.Click(d, "btn文字色");  //取消した色はそのまま
                 UI.Click(d, "btn背景色");
                 UI.Click(d, "btn登録");
-            }, UI.Answer(log), UI.Answer(log), CategoryColourCsvTests.Cancel, CategoryColourCsvTests.Cancel);
+            }, UI.Answer(log), UI.Answer(log), UI.Cancel, UI.Cancel);
             Assert.Equal(new[] { "完了日を未来にすることはできません。\r\n（ただし、登録日と同日なら可）", "完了日が登録日の前です。\r\n登録できません" }, log);
             DataRow r = Row("SELECT * FROM TODOリスト WHERE ID = " + id);
             Assert.Equal(new object[] { "修正後", Day(-3), Day(-1), true, "Navy", "Yellow" }, new[] { r["項目名"], r["登録日"], r["完了日"], r["完了チェック"], r["文字色"], r["背景色"] });
@@ -262,7 +262,7 @@ namespace PlanToDo.Tests
                 UI.Click(d, "btn文字色");  //取消した色はそのまま
                 UI.Click(d, "btn背景色");
                 UI.Click(d, "btn登録");
-            }, CategoryColourCsvTests.Cancel, CategoryColourCsvTests.Cancel);
+            }, UI.Cancel, UI.Cancel);
             TestDb.Exec("UPDATE TODOColor SET 文字色 = 'Black' WHERE ID = 10");
             DataGridView s = UI.Get<DataGridView>(f, "dgv詳細");
             Select(s, "子1");

@@ -77,7 +77,7 @@ namespace PlanToDo.Tests
                    UI.Click(d, "btn文字色");  //取消した色はそのまま
                    UI.Click(d, "btn背景色");
                    UI.Click(d, "btn登録");
-               }, c => UI.Click(c, "適用ToolStripMenuItem"), CategoryColourCsvTests.Cancel, CategoryColourCsvTests.Cancel);
+               }, c => UI.Click(c, "適用ToolStripMenuItem"), UI.Cancel, UI.Cancel);
             main.Close();
         }
     }
@@ -124,7 +124,7 @@ namespace PlanToDo.Tests
                 UI.Click(d, "btn文字色");
                 UI.Click(d, "btn背景色");
                 Name("会議")(d);
-            }, CategoryColourCsvTests.Cancel, CategoryColourCsvTests.Cancel, d =>
+            }, UI.Cancel, UI.Cancel, d =>
             {
                 shown = UI.Get<MaskedTextBox>(d, "txtTime").Text + " " + UI.Get<TextBox>(d, "txt項目名").Text;
                 UI.Get<MaskedTextBox>(d, "txtTime").Text = "1400";

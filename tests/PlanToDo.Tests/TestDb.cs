@@ -130,6 +130,9 @@ namespace PlanToDo.Tests
             };
         }
 
+        /// <summary>色の選択画面などを取消で閉じる</summary>
+        public static readonly Action<Form> Cancel = f => f.Close();
+
         static string Message(Form f)
         {
             return f is frm汎用メッセージボックス ? Get<Label>(f, "lblMessage").Text : "";
