@@ -343,7 +343,6 @@ namespace PlanToDo
         private void btn文字色_Click(object sender, EventArgs e)
         {
             if (colorDialog1.ShowDialog() != DialogResult.OK) return;
-            Color color = colorDialog1.Color;
             文字色 = colorDialog1.Color.Name;
             txt文字色.BackColor = colorDialog1.Color;
             txt項目名.ForeColor = colorDialog1.Color;
@@ -353,7 +352,6 @@ namespace PlanToDo
         private void btn背景色_Click(object sender, EventArgs e)
         {
             if (colorDialog1.ShowDialog() != DialogResult.OK) return;
-            Color color = colorDialog1.Color;
             背景色 = colorDialog1.Color.Name;
             txt背景色.BackColor = colorDialog1.Color;
             txt項目名.BackColor = colorDialog1.Color;

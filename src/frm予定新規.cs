@@ -607,10 +607,7 @@ namespace PlanToDo
     }
     private void btn文字色_Click(object sender, System.EventArgs e)
     {
-      Color c;
-
       if (colorDialog1.ShowDialog() != DialogResult.OK) return;
-      c = colorDialog1.Color;
 
       文字色 = colorDialog1.Color.Name;
       txt文字色.BackColor = colorDialog1.Color;
@@ -620,10 +617,7 @@ namespace PlanToDo
 
     private void btn背景色_Click(object sender, System.EventArgs e)
     {
-      Color c;
-
       if (colorDialog1.ShowDialog() != DialogResult.OK) return;
-      c = colorDialog1.Color;
 
       背景色 = colorDialog1.Color.Name;
       txt背景色.BackColor = colorDialog1.Color;

@@ -175,7 +175,6 @@ namespace PlanToDo
         private void btn文字色_Click(object sender, EventArgs e)
         {
             if (colorDialog1.ShowDialog() != DialogResult.OK) return;
-            Color click_color = colorDialog1.Color;
 
             文字色 = colorDialog1.Color.Name;
             txt文字色.BackColor = colorDialog1.Color;
@@ -187,7 +186,6 @@ namespace PlanToDo
         private void btn背景色_Click(object sender, EventArgs e)
         {
             if (colorDialog1.ShowDialog() != DialogResult.OK) return;
-            Color click_color = colorDialog1.Color;
 
             背景色 = colorDialog1.Color.Name;
             txt背景色.BackColor = colorDialog1.Color;

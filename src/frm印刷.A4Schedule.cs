@@ -28,7 +28,6 @@ namespace PlanToDo
 				pageX = (6*basePitch) + (((float)nud横.Value) * basePitch);
 				pageY = (10*basePitch) + (((float)nud縦.Value) * basePitch);
 			}
-			float wkFontSize = (Convert.ToInt32(cmbフォントサイズ.Text) -7f )/3f + 4f;
 			float lineh = 38*basePitch;		// 横罫線間隔
 			float w = 180 * basePitch;		// 印刷幅
 			float timeX = (9*basePitch) + (((float)nudセパレータ.Value) * basePitch);	// 時刻の文字位置
@@ -50,7 +49,6 @@ namespace PlanToDo
 			System.Drawing.Pen bPen = new System.Drawing.Pen(c, (float)Convert.ToDouble(cmbライン幅.Text));
 			System.Drawing.Pen bborderPen = new System.Drawing.Pen(c, 3);
 			System.Drawing.Pen bCountPen = new System.Drawing.Pen(c, 3);
-			System.Drawing.Pen bSelectPen = new System.Drawing.Pen(Color.Red, Convert.ToInt32(cmbフォントサイズ.Text) - 7 + 8);
 			System.Drawing.SolidBrush FBrush = new System.Drawing.SolidBrush(c);
 			str = 文字色;
 				if (str.Substring(0,2) == "ff") {
@@ -58,7 +56,6 @@ namespace PlanToDo
 			}
 			c = ColorTranslator.FromHtml(str);
 			System.Drawing.SolidBrush HBrush = new System.Drawing.SolidBrush(c);
-			System.Drawing.SolidBrush KBrush = new System.Drawing.SolidBrush(Color.DarkBlue);
 			System.Drawing.SolidBrush EBrush = new System.Drawing.SolidBrush(ColorTranslator.FromHtml("#FF3300"));
 			System.Drawing.FontFamily[] prnFontFamilies = System.Drawing.FontFamily.Families;
 			System.Drawing.FontFamily prnFontFamily = new System.Drawing.FontFamily("ＭＳ Ｐ明朝");
@@ -70,7 +67,6 @@ namespace PlanToDo
 			System.Drawing.Font ProtFontx = new System.Drawing.Font(prnFontFamily, Convert.ToInt32(cmbフォントサイズ.Text));
 			System.Drawing.Font ProtFont = new System.Drawing.Font("ＭＳ Ｐゴシック", 18);
 			System.Drawing.Font sFont = new System.Drawing.Font("ＭＳ Ｐゴシック", 8);
-			System.Drawing.Font cFont = new System.Drawing.Font("ＭＳ Ｐゴシック", 7);
 			System.Drawing.Font kFont = new System.Drawing.Font("ＭＳ Ｐゴシック", 8);
 			System.Drawing.Font jFont = new System.Drawing.Font("ＭＳ Ｐゴシック", 7);
 			System.Drawing.Font sFonts = new System.Drawing.Font("ＭＳ ゴシック", 6);
@@ -156,8 +152,7 @@ namespace PlanToDo
 				//内容				スケジュールの件数取得
 				int RN =スケジュール件数(pData[currentPage, i + 1]);
 
-				string[,] 	sData = new string[RN,3];
-				sData = スケジュールデータ(pData[currentPage, i + 1]);
+				string[,] sData = スケジュールデータ(pData[currentPage, i + 1]);
 
 				string PDbuf = "";
 				DateTime Hensu = Convert.ToDateTime(pData[currentPage, i + 1]);
@@ -165,8 +160,6 @@ namespace PlanToDo
 				DateTime StartTime = new DateTime(Hensu.Year, Hensu.Month, Hensu.Day,8,0,0);
 				DateTime EndTime = new DateTime(Convert.ToDateTime(pData[currentPage, i + 1]).AddDays(1).Year, Convert.ToDateTime(pData[currentPage, i + 1]).AddDays(1).Month, Convert.ToDateTime(pData[currentPage, i + 1]).AddDays(1).Day,0,0,0);
 
-				int scounter = 0;
-				int szoom = Convert.ToInt32(cmbフォントサイズ.Text);
 				float x;
 
 				float y;
@@ -186,13 +179,11 @@ namespace PlanToDo
 							PDbuf = "□" + sData[j,2] + " " + PDbuf;
 						} 
 					} else {
-						scounter +=1;
 						string hh = Hensu.ToString("yyyyMMdd") + string.Format("{0:0000}", Convert.ToInt32(sData[j,1]));
 						DateTime sTime = DateTime.ParseExact(hh, "yyyyMMddHHmm", null);
 						x = (float)(((sTime - StartTime).TotalHours / (EndTime - StartTime).TotalHours)) * bunshou + naiyou;
 
-						SizeF 	stringSize = new SizeF();
-						stringSize = g.MeasureString(sData[j,2], ProtFontx, 1000 ,mFormat);
+						SizeF stringSize = g.MeasureString(sData[j,2], ProtFontx, 1000 ,mFormat);
 
 						if (sData[j,1] != backKey) {
 							if (sTime.ToString("mm") == "00" || sTime.ToString("mm") == "30") {
@@ -276,7 +267,6 @@ namespace PlanToDo
 			c = ColorTranslator.FromHtml(str);
 			System.Drawing.Pen fPen = new System.Drawing.Pen(c, (float)Convert.ToDouble(cmbライン幅.Text)); // 細線
 			System.Drawing.Pen bborderPen = new System.Drawing.Pen(c, 3);		// 破線
-			System.Drawing.Pen bSelectPen = new System.Drawing.Pen(Color.Red, Convert.ToInt32(cmbフォントサイズ.Text) - 7 + 8);
 			str = 文字色;
 				if (str.Substring(0,2) == "ff") {
 				str = "#" + str.Remove(0,2);

@@ -198,7 +198,6 @@ namespace PlanToDo
             }
 
             // 文字サイズによって用紙サイズを調整
-            float baseLength = ((Convert.ToInt32(cmbフォントサイズ.Text) - 7f) / 3f + 4F);  //基準
             float rectHeight = 22 * MM;  // 1日の高さ
 
             // 独自性設定
@@ -218,11 +217,9 @@ namespace PlanToDo
             var pen3 = new System.Drawing.Pen(ColorTranslator.FromHtml(ライン色.Substring(0, 2) == "ff" ? "#" + ライン色.Remove(0, 2) : ライン色), Convert.ToSingle(cmbライン幅.Text));
             var pen4 = new System.Drawing.Pen(ColorTranslator.FromHtml(ライン色.Substring(0, 2) == "ff" ? "#" + ライン色.Remove(0, 2) : ライン色), 3);
             var pen5 = new System.Drawing.Pen(ColorTranslator.FromHtml(ライン色.Substring(0, 2) == "ff" ? "#" + ライン色.Remove(0, 2) : ライン色), 3);
-            var pen6 = new System.Drawing.Pen(System.Drawing.Color.Red, Convert.ToInt32(cmbフォントサイズ.Text) - 7F + 8F);
 
             var brush1 = new SolidBrush(ColorTranslator.FromHtml(ライン色.Substring(0, 2) == "ff" ? "#" + ライン色.Remove(0, 2) : ライン色));
             var brush2 = new SolidBrush(ColorTranslator.FromHtml(文字色.Substring(0, 2)== "ff" ? "#" + 文字色.Remove(0,2) : 文字色 ));
-            var brush3 = new SolidBrush(System.Drawing.Color.DarkBlue);
             var brush4 = new SolidBrush(ColorTranslator.FromHtml("#FF3300"));
 
             var fontFamilys = System.Drawing.FontFamily.Families;
@@ -365,15 +362,12 @@ namespace PlanToDo
                 // スケジュールの行数を取得
                  
                 int sc = スケジュール件数( pData[ currentPage, i + 1 ] );
-                var sData = new string[ sc,3];
-                sData = スケジュールデータ(pData[currentPage, i + 1]);
+                var sData = スケジュールデータ(pData[currentPage, i + 1]);
                 var syori1 = "";
 
                 DateTime range7_1 = new DateTime(dt.Year, dt.Month, dt.Day, 8, 0, 0);
                 DateTime range7_2 = new DateTime(dt.AddDays(1).Year, dt.AddDays(1).Month, dt.AddDays(1).Day, 0, 0, 0);
 
-                int err1 = 0;
-                int fsz = Convert.ToInt32(cmbフォントサイズ.Text);
 
                 var syo = "";
 
@@ -402,7 +396,6 @@ namespace PlanToDo
                     else
                     {
                         // 日時指定あり
-                        err1++;
 
 
                         // 7:00 なら 0700

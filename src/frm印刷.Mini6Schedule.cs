@@ -49,7 +49,6 @@ namespace PlanToDo
             Pen penWidth = new Pen(clr, Convert.ToSingle(cmbライン幅.Text));
             Pen penBold = new Pen(clr, 3);
             Pen penBold2 = new Pen(clr, 3);
-            Pen penBold3 = new Pen(System.Drawing.Color.Red, Convert.ToInt32(cmbフォントサイズ.Text) - 7 + 8);
             SolidBrush drawBrush = new SolidBrush(clr);
             strColor = 文字色;
             if (strColor.Substring(0, 2) == "ff")
@@ -57,7 +56,6 @@ namespace PlanToDo
                 strColor = "#" + strColor.Remove(0, 2);
             }
             SolidBrush drawBrush2 = new SolidBrush(System.Drawing.ColorTranslator.FromHtml(strColor));
-            SolidBrush drawBrush3 = new SolidBrush(System.Drawing.Color.DarkBlue);
             SolidBrush drawBrush4 = new SolidBrush(System.Drawing.ColorTranslator.FromHtml("#FF3300"));
             System.Drawing.FontFamily[] strs = System.Drawing.FontFamily.Families;
             System.Drawing.FontFamily ff = new System.Drawing.FontFamily("ＭＳ Ｐ明朝");
@@ -83,7 +81,6 @@ namespace PlanToDo
             float fMonth = 0;
             InputCheck cHoliday = new InputCheck();
             System.DateTime D, D2;
-            int NN;
 
             g.PageUnit = System.Drawing.GraphicsUnit.Document;
 
@@ -175,15 +172,12 @@ namespace PlanToDo
 
                 //スケジュール
                 int iN = スケジュール件数(pData[currentPage, i + 1]);
-                string[,] dataX = new string[iN, 3];
-                dataX = スケジュールデータ(pData[currentPage, i + 1]);
+                string[,] dataX = スケジュールデータ(pData[currentPage, i + 1]);
                 string NowMark = "";
                 int iMarkType = 0;
 
                 D2 = new System.DateTime(D.Year, D.Month, D.Day, 8, 0, 0);
                 DateTime D2x = new System.DateTime(D.AddDays(1).Year, D.AddDays(1).Month, D.AddDays(1).Day, 00, 00, 0);
-                int RowX = 0;
-                NN = Convert.ToInt32(cmbフォントサイズ.Text);
                 buf = "";
                 StringFormat tFormat = new StringFormat();
                 tFormat.Trimming = StringTrimming.EllipsisCharacter;
@@ -204,7 +198,6 @@ namespace PlanToDo
                     }
                     else
                     {
-                        RowX++;
                         string strX2 = D.ToString("yyyyMMdd") + string.Format("{0:0000}", Convert.ToInt32(dataX[y, 1]));
                         DateTime D32 = DateTime.ParseExact(strX2, "yyyyMMddHHmm", null);
                         float fIStart = Convert.ToSingle((D32 - D2).TotalHours / (D2x - D2).TotalHours) * iScale + iSep2;
@@ -322,7 +315,6 @@ namespace PlanToDo
             Color clr = System.Drawing.ColorTranslator.FromHtml(strColor);
             Pen penWidth = new System.Drawing.Pen(clr, Convert.ToSingle(cmbライン幅.Text));
             Pen penBold = new Pen(clr, 3);
-            Pen penBold2 = new Pen(System.Drawing.Color.Red, Convert.ToInt32(cmbフォントサイズ.Text) - 7 + 8);
             strColor = 文字色;
             if (strColor.Substring(0, 2) == "ff")
             {

@@ -691,8 +691,7 @@ namespace PlanToDo
                 else
                 {
                     wd = DateTime.Today;
-                    DateTime e1 = DateTime.Today;
-                    wstart = wd.AddDays(-((int)e1.DayOfWeek - 1));        //今週月曜日からスタート
+                    wstart = wd.AddDays(-((int)wd.DayOfWeek - 1));        //今週月曜日からスタート
                 }
                 if (ck今週.Checked)
                 {

@@ -56,7 +56,7 @@ namespace PlanToDo {
 
                 //週間スケジュールデータを作成
                 //週間予定表で印刷範囲を選択して、表示日を取得
-                var SDate = new DateTime();
+                DateTime SDate;
                 int y = Convert.ToInt32(DateTime.Today.DayOfWeek); //今日のDateTimeを取得し、曜日（日～土 で 0～6）変数に代入
                 if (y == 0) {
                     SDate = DateTime.Today.AddDays(-6); //日曜の場合、6日前の月曜（=週界のはじめ）を取得

@@ -37,13 +37,9 @@ namespace PlanToDo
             Pen p2 = new Pen(Color.Red, 8);
             SolidBrush brush = new SolidBrush(Color.DarkBlue);
 
-            Font f12 = new Font("ＭＳ Ｐ明朝", 12);
-            Font f9 = new Font("ＭＳ Ｐ明朝", 9);
             Font f7 = new Font("ＭＳ Ｐ明朝", 7);
             Font f12g = new Font("ＭＳ Ｐゴシック", 12);
             Font f9g = new Font("ＭＳ Ｐゴシック", 9);
-            Font f7g = new Font("ＭＳ Ｐゴシック", 7);
-            Font f9k = new Font("ＭＳ ゴシック", 9);
 
             Graphics g = e.Graphics;
             g.PageUnit = GraphicsUnit.Document;
@@ -125,13 +121,9 @@ namespace PlanToDo
             Pen p2 = new Pen(Color.Red, 8);
             SolidBrush brush = new SolidBrush(Color.DarkBlue);
 
-            Font f12 = new Font("ＭＳ Ｐ明朝", 12);
-            Font f9 = new Font("ＭＳ Ｐ明朝", 9);
             Font f7 = new Font("ＭＳ Ｐ明朝", 7);
             Font f12g = new Font("ＭＳ Ｐゴシック", 12);
             Font f9g = new Font("ＭＳ Ｐゴシック", 9);
-            Font f7g = new Font("ＭＳ Ｐゴシック", 7);
-            Font f9k = new Font("ＭＳ ゴシック", 9);
 
             Graphics g = e.Graphics;
             g.PageUnit = GraphicsUnit.Document;

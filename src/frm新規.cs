@@ -207,7 +207,6 @@ namespace PlanToDo
 
         private void 新規登録()
         {
-            new colorLetter();
             int f分類 = Convert.ToInt32(cmb分類.SelectedValue);
             String f登録日 = Convert.ToDateTime(txt登録日.Text).ToString("yyyy/MM/dd");
 
@@ -224,11 +223,6 @@ namespace PlanToDo
             dt = ds.Tables["S"];
 
             DataRow dr = null;
-            if (dt.Rows.Count != 0)
-            {
-                dr = dt.Rows[0];
-                int c = Convert.ToInt32(dr["ID"]);
-            }
 
             dr = dt.NewRow();
             dr["ID"] = IDの最大値() + 1;
@@ -269,7 +263,6 @@ namespace PlanToDo
 
         private void 複製登録()
         {
-            new colorLetter();
             int f分類 = Convert.ToInt32(cmb分類.SelectedValue);
             String f登録日 = Convert.ToDateTime(txt登録日.Text).ToString("yyyy/MM/dd");
 
@@ -287,11 +280,6 @@ namespace PlanToDo
             
             //メインデータの作成
             DataRow dr = null;
-            if (dt.Rows.Count != 0)
-            {
-                dr = dt.Rows[0];
-                int c = Convert.ToInt32(dr["ID"]);
-            }
 
             dr = dt.NewRow();
             int selected_ID = IDの最大値() + 1;            

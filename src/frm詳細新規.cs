@@ -165,18 +165,6 @@ namespace PlanToDo
             DataTable b = new DataTable();
             b = KE.Tables["S"];
             DataRow wr_row = null;
-            if (b.Rows.Count == 0)
-            {
-                // レコードが無い場合は通る所がない
-            }
-            else
-            {
-                // レコードを取得します
-                wr_row = b.Rows[0];
-
-                Convert.ToInt32(wr_row["ID"]);
-            }
-
             wr_row = b.NewRow();
             wr_row["ID"] = this.ID;
             this.ID2 = this.MaxID2(this.ID) + 1;
@@ -344,7 +332,6 @@ namespace PlanToDo
         private void btn文字色_Click(object sender, EventArgs e)
         {
             if (colorDialog1.ShowDialog() != DialogResult.OK) return;
-            Color col = colorDialog1.Color;
             this.文字色 = colorDialog1.Color.Name;
             txt文字色.BackColor = colorDialog1.Color;
             txt項目名.ForeColor = colorDialog1.Color;
@@ -354,7 +341,6 @@ namespace PlanToDo
         private void btn背景色_Click(object sender, EventArgs e)
         {
             if (colorDialog1.ShowDialog() != DialogResult.OK) return;
-            Color col = colorDialog1.Color;
             this.背景色 = colorDialog1.Color.Name;
             txt背景色.BackColor = colorDialog1.Color;
             txt項目名.BackColor = colorDialog1.Color;
