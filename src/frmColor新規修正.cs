@@ -244,7 +244,7 @@ namespace PlanToDo
         {
 
             if (colorDialog1.ShowDialog() != DialogResult.OK) return;
-            文字色 = colorDialog1.Color.Name.ToString();
+            文字色 = colorDialog1.Color.Name;
             txt文字色.BackColor = colorDialog1.Color;
             txt項目名.ForeColor = colorDialog1.Color;
             colorDialog1.Dispose();
@@ -254,7 +254,7 @@ namespace PlanToDo
         {
 
             if (colorDialog1.ShowDialog() != DialogResult.OK) return;
-            背景色 = colorDialog1.Color.Name.ToString();
+            背景色 = colorDialog1.Color.Name;
             txt背景色.BackColor = colorDialog1.Color;
             txt項目名.BackColor = colorDialog1.Color;
             colorDialog1.Dispose();

@@ -76,7 +76,7 @@ namespace PlanToDo
 			nd = new DateTime(Convert.ToDateTime(rday).AddMonths(hsb月.Value).Year, Convert.ToDateTime(rday).AddMonths(hsb月.Value).Month, 1);
 			txt月.Text = nd.ToString("yyyy年M月");
 			ld = nd.AddMonths(1).AddDays(-1);	//ld: 1カ月の最終日← d: 画面に表示している指定月の1日
-			w = Convert.ToInt32(nd.DayOfWeek.ToString("d"));
+			w = (int)nd.DayOfWeek;
 			yh = 20;
 			//カレンダー寸法計算
 			pbx = this.pictureBox1.Width; //カレンダー描画用画面幅
@@ -86,7 +86,7 @@ namespace PlanToDo
 			gh = (int)Math.Floor((pby - (double)yh) / gyoNo);		//カレンダー内容部高さ ÷ 行数 --> 行の高さ
 			ghl = pby - gh * (gyoNo - 1);
 
-			rw = (int)Math.Floor((double)pbx / 7.0);				//画面幅/7 --> 1～6列目の列幅
+			rw = (int)Math.Floor(pbx / 7.0);				//画面幅/7 --> 1～6列目の列幅
 			rwl = pbx - rw * 6;										//7列目の列幅
 
 			System.Drawing.Point p = new System.Drawing.Point(this.Width - 90, 3);
@@ -193,8 +193,8 @@ namespace PlanToDo
 			System.Drawing.Graphics g;
 			System.Drawing.Point ba = e.Location;
 
-			x = (int)Math.Floor((double)ba.X / (double)rw);
-			y = (int)Math.Floor((double)(e.Location.Y - yh) / (double)gh); //クリックy位置 - 表見出し部
+			x = (int)Math.Floor((double)ba.X / rw);
+			y = (int)Math.Floor((double)(e.Location.Y - yh) / gh); //クリックy位置 - 表見出し部
 
 			if (x > 6) //最終列の調整
 			{

@@ -60,7 +60,7 @@ namespace PlanToDo
 			System.Drawing.FontFamily[] prnFontFamilies = System.Drawing.FontFamily.Families;
 			System.Drawing.FontFamily prnFontFamily = new System.Drawing.FontFamily("ＭＳ Ｐ明朝");
 			foreach (System.Drawing.FontFamily MyFontFamily in prnFontFamilies) {
-				if (MyFontFamily.Name == Convert.ToString(cmbフォント.Text)) {
+				if (MyFontFamily.Name == cmbフォント.Text) {
 					prnFontFamily = MyFontFamily;
 				}
 			}
@@ -124,7 +124,7 @@ namespace PlanToDo
 					g.DrawString(dHensu.Day.ToString(), ProtFont, FBrush, pageX + done + o*basePitch,pageY + lineh * i + 2.8f * basePitch);	// 日付部分
 				}
 					//曜日				
-				if ((int)dHensu.DayOfWeek == 0) {
+				if (dHensu.DayOfWeek == DayOfWeek.Sunday) {
 					g.DrawString(dHensu.ToString("ddd"), kFont, EBrush, pageX + overwork + 0 * basePitch,pageY + lineh * i + 11 * basePitch);
 					g.DrawString(dHensu.ToString("ddd",culture), jFont, EBrush, pageX + overwork + 3 * basePitch,pageY + lineh * i + 11.3f * basePitch);	// カルチャ 3
 				}else {
@@ -278,7 +278,7 @@ namespace PlanToDo
 			System.Drawing.FontFamily[] prnFontFamilies = System.Drawing.FontFamily.Families;
 			System.Drawing.FontFamily prnFontFamily = new System.Drawing.FontFamily("ＭＳ Ｐ明朝");
 			foreach (System.Drawing.FontFamily MyFontFamily in prnFontFamilies) {
-				if (MyFontFamily.Name == Convert.ToString(cmbフォント.Text)) {
+				if (MyFontFamily.Name == cmbフォント.Text) {
 					prnFontFamily = MyFontFamily;
 				}
 			}

@@ -55,14 +55,14 @@ namespace PlanToDo
             FontFamily ffセリフ = new FontFamily("ＭＳ Ｐ明朝");
             foreach (FontFamily ff in fontFamilies)
             {
-                if (ff.Name == Convert.ToString(cmbフォント.Text))
+                if (ff.Name == cmbフォント.Text)
                 {
                     ffセリフ = ff;
                 }
             }
 
             //フォント
-            Font f = new Font(ffセリフ, (float)Convert.ToInt32(cmbフォントサイズ.Text));
+            Font f = new Font(ffセリフ, Convert.ToInt32(cmbフォントサイズ.Text));
             Font fMidashi = new Font("ＭＳ Ｐゴシック", 12);
             Font fPage = new Font("ＭＳ Ｐゴシック", 8);
 
@@ -194,14 +194,14 @@ namespace PlanToDo
             FontFamily ffセリフ = new FontFamily("ＭＳ Ｐ明朝");
             foreach (FontFamily ff in fontFamilies)
             {
-                if (ff.Name == Convert.ToString(cmbフォント.Text))
+                if (ff.Name == cmbフォント.Text)
                 {
                     ffセリフ = ff;
                 }
             }
 
             //フォント設定
-            Font f = new Font(ffセリフ, (float)Convert.ToInt32(cmbフォントサイズ.Text));
+            Font f = new Font(ffセリフ, Convert.ToInt32(cmbフォントサイズ.Text));
             Font fMidashi = new Font("ＭＳ Ｐゴシック", 12);
             Font fPage = new Font("ＭＳ Ｐゴシック", 9);
 

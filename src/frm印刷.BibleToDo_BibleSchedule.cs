@@ -20,13 +20,13 @@ namespace PlanToDo
             // 左とじ用の余白設定
             if (rb左とじ.Checked)
             {
-                pLeft = (float)(10 * MM + (float)nud横.Value * MM + (float)nud左とじ差分.Value * MM);
-                pTop = (float)(6 * MM + (float)nud縦.Value * MM);
+                pLeft = 10 * MM + (float)nud横.Value * MM + (float)nud左とじ差分.Value * MM;
+                pTop = 6 * MM + (float)nud縦.Value * MM;
             }
             else
             {
-                pLeft = (float)(2 * MM + (float)nud横.Value * MM);
-                pTop = (float)(6 * MM + (float)nud縦.Value * MM);
+                pLeft = 2 * MM + (float)nud横.Value * MM;
+                pTop = 6 * MM + (float)nud縦.Value * MM;
             }
 
 
@@ -56,7 +56,7 @@ namespace PlanToDo
 
             foreach (var f in fontFamilys)
             {
-                if (f.Name == Convert.ToString(cmbフォント.Text))
+                if (f.Name == cmbフォント.Text)
                 {
                     fontFamily = f;
                 }
@@ -188,13 +188,13 @@ namespace PlanToDo
 
             if (rb左とじ.Checked)
             {
-                pLeft = (float)(10 * MM + (float)nud横.Value * MM + (float)nud左とじ差分.Value * MM);
-                pTop = (float)(8 * MM + (float)nud縦.Value * MM);
+                pLeft = 10 * MM + (float)nud横.Value * MM + (float)nud左とじ差分.Value * MM;
+                pTop = 8 * MM + (float)nud縦.Value * MM;
             }
             else
             {
-                pLeft = (float)(2 * MM + (float)nud横.Value * MM);
-                pTop = (float)(8 * MM + (float)nud縦.Value * MM);
+                pLeft = 2 * MM + (float)nud横.Value * MM;
+                pTop = 8 * MM + (float)nud縦.Value * MM;
             }
 
             // 文字サイズによって用紙サイズを調整
@@ -227,7 +227,7 @@ namespace PlanToDo
 
             foreach (var f in fontFamilys)
             {
-                if (f.Name == Convert.ToString(cmbフォント.Text))
+                if (f.Name == cmbフォント.Text)
                 {
                     fontFamily = f;
                 }
@@ -317,7 +317,7 @@ namespace PlanToDo
                 }
 
                 // 曜日
-                if ((int)dt.DayOfWeek == 0)
+                if (dt.DayOfWeek == DayOfWeek.Sunday)
                 {
                     g.DrawString(dt.ToString("ddd"), font5, brush4, pLeft + posLeft2, pTop + rectHeight * i + 3.8F * MM);
                     g.DrawString(dt.ToString("ddd",culturalInfo), font6, brush4, pLeft + (posLeft2 - 0.3F *MM), pTop + rectHeight * i + 5.6F * MM);

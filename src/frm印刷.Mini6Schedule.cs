@@ -61,7 +61,7 @@ namespace PlanToDo
             System.Drawing.FontFamily ff = new System.Drawing.FontFamily("ＭＳ Ｐ明朝");
             foreach (System.Drawing.FontFamily str in strs)
             {
-                if (str.Name == Convert.ToString(cmbフォント.Text))
+                if (str.Name == cmbフォント.Text)
                 {
                     ff = str;
                 }
@@ -132,7 +132,7 @@ namespace PlanToDo
                     g.DrawString(D.Day.ToString(), drawFont2, drawBrush, MarginHorizontal + iDay + fIDay * fUnit, MarginVertical + iRowH * i + 2.8f * fUnit);
                 }
                 //曜日
-                if ((Int32)D.DayOfWeek == 0)
+                if (D.DayOfWeek == DayOfWeek.Sunday)
                 {
                     //日曜赤
                     g.DrawString(D.ToString("ddd"), drawFont33, drawBrush4, MarginHorizontal + iWeek, MarginVertical + iRowH * i + 3.8f * fUnit);
@@ -327,7 +327,7 @@ namespace PlanToDo
             System.Drawing.FontFamily ff = new System.Drawing.FontFamily("ＭＳ Ｐ明朝");
             foreach (System.Drawing.FontFamily str in strs)
             {
-                if (str.Name == Convert.ToString(cmbフォント.Text))
+                if (str.Name == cmbフォント.Text)
                 {
                     ff = str;
                 }

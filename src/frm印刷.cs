@@ -458,12 +458,12 @@ namespace PlanToDo
         {
             if (cmb定形印刷用紙.Text.Length > 4)
             {
-                if (Convert.ToString(cmb定形印刷用紙.Text).Substring(0, 5) == "Mini6")
+                if (cmb定形印刷用紙.Text.Substring(0, 5) == "Mini6")
                 {
                     rbmini6.Checked = true;
                     return;
                 }
-                if (Convert.ToString(cmb定形印刷用紙.Text).Substring(0, 5) == "Bible")
+                if (cmb定形印刷用紙.Text.Substring(0, 5) == "Bible")
                 {
                     rbBible.Checked = true;
                     return;
@@ -472,7 +472,7 @@ namespace PlanToDo
             }
             if (cmb定形印刷用紙.Text.Length > 1)
             {
-                if (Convert.ToString(cmb定形印刷用紙.Text).Substring(0, 2) == "A4")
+                if (cmb定形印刷用紙.Text.Substring(0, 2) == "A4")
                 {
                     rbA4.Checked = true;
                     return;
@@ -557,8 +557,8 @@ namespace PlanToDo
 
         private void スケジュール印刷期間設定()
         {
-            txt期間開始.Text = DateTime.Today.AddDays((double)hsb期間開始.Value).ToString("yyyy/MM/dd");
-            txt期間終了.Text = DateTime.Today.AddMonths(1).AddDays((double)(hsb期間終了.Value - 1)).ToString("yyyy/MM/dd");
+            txt期間開始.Text = DateTime.Today.AddDays(hsb期間開始.Value).ToString("yyyy/MM/dd");
+            txt期間終了.Text = DateTime.Today.AddMonths(1).AddDays(hsb期間終了.Value - 1).ToString("yyyy/MM/dd");
         }
 
         private void プロパティ設定()
@@ -608,19 +608,19 @@ namespace PlanToDo
             int[] m = { 27, 25, 23, 21, 20, 19 };
             if (this.rbmini6.Checked)
             {
-                this.RN = m[Convert.ToInt32(this.cmbフォントサイズ.SelectedIndex)];
+                this.RN = m[this.cmbフォントサイズ.SelectedIndex];
                 return;
             }
             int[] b = { 39, 36, 33, 31, 29, 27 };
             if (this.rbBible.Checked)
             {
-                this.RN = b[Convert.ToInt32(this.cmbフォントサイズ.SelectedIndex)];
+                this.RN = b[this.cmbフォントサイズ.SelectedIndex];
                 return;
             }
             int[] a = { 69, 64, 59, 55, 51, 48 };
             if (this.rbA4.Checked)
             {
-                this.RN = a[Convert.ToInt32(this.cmbフォントサイズ.SelectedIndex)];
+                this.RN = a[this.cmbフォントサイズ.SelectedIndex];
             }
         }
 
@@ -683,7 +683,7 @@ namespace PlanToDo
                 DateTime wd;
                 DateTime wstart;
                 wd = DateTime.Today;
-                if ((int)wd.DayOfWeek == 0)
+                if (wd.DayOfWeek == DayOfWeek.Sunday)
                 {
                     wd = DateTime.Today;
                     wstart = wd.AddDays(-6);       //実行日が日曜日なら 先週月曜日からスタート
@@ -777,7 +777,7 @@ namespace PlanToDo
 
             this.printPreviewControl1.Document = printDocument;                //プレビューに反映
 
-            this.numericUpDown1.Maximum = (decimal)this.needPage + 1;
+            this.numericUpDown1.Maximum = this.needPage + 1;
             this.txtPage.Text = Convert.ToString(this.needPage + 1);
             this.printPreviewControl1.StartPage = (int)this.numericUpDown1.Value - 1;
             if (Convert.ToString(this.cmb倍率.SelectedItem) == "Fit")

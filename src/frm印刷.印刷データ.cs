@@ -206,9 +206,9 @@ namespace PlanToDo {
                 for (int l2 = 0; l2 <= ds4.dn.Rows.Count - 1; l2++) {
                     row2 = ds4.dn.Rows[l2];
                     pData[0, l2] = Convert.ToString(row2["No"]);
-                    pData[1, l2] = Convert.ToString(row2["項目名"].ToString());
-                    pData[2, l2] = Convert.ToString(row2["完了チェック"].ToString());
-                    pData[3, l2] = Convert.ToString(row2["主項目"].ToString());
+                    pData[1, l2] = Convert.ToString(row2["項目名"]);
+                    pData[2, l2] = Convert.ToString(row2["完了チェック"]);
+                    pData[3, l2] = Convert.ToString(row2["主項目"]);
                 }
                 cn2.Close();
             } else {
@@ -295,9 +295,9 @@ namespace PlanToDo {
             for (int l2 = 0; l2 <= ds5.dn.Rows.Count - 1; l2++) {
                 row2 = ds5.dn.Rows[l2];
                 pData[0, l2] = Convert.ToString(row2["No"]);
-                pData[1, l2] = Convert.ToString(row2["項目名"].ToString());
-                pData[2, l2] = Convert.ToString(row2["完了チェック"].ToString());
-                pData[3, l2] = Convert.ToString(row2["主項目"].ToString());
+                pData[1, l2] = Convert.ToString(row2["項目名"]);
+                pData[2, l2] = Convert.ToString(row2["完了チェック"]);
+                pData[3, l2] = Convert.ToString(row2["主項目"]);
             }
             cn2.Close();
         }
@@ -349,9 +349,9 @@ namespace PlanToDo {
             for (int l2 = 0; l2 <= l3 - 1; l2++) {
                 row3 = ds5.dn.Rows[l2];
                 pData[0, l2] = Convert.ToString(row3["No"]);
-                pData[1, l2] = Convert.ToString(row3["項目名"].ToString());
-                pData[2, l2] = Convert.ToString(row3["完了チェック"].ToString());
-                pData[3, l2] = Convert.ToString(row3["主項目"].ToString());
+                pData[1, l2] = Convert.ToString(row3["項目名"]);
+                pData[2, l2] = Convert.ToString(row3["完了チェック"]);
+                pData[3, l2] = Convert.ToString(row3["主項目"]);
             }
 
             cn2.Close();
@@ -457,7 +457,7 @@ namespace PlanToDo {
             FontFamily[] fonts = FontFamily.Families;//インストールされているフォントを取得
             FontFamily ff = new FontFamily("ＭＳ Ｐ明朝");
             foreach (var font in fonts) {
-                if (font.Name == Convert.ToString(cmbフォント.Text)) {
+                if (font.Name == cmbフォント.Text) {
                     ff = font;
                 }
             }
@@ -477,18 +477,18 @@ namespace PlanToDo {
             //当日もしくはスケジュールの場合はその開始日付を取得
             SizeF size1 = g.MeasureString(DateTime.Today.ToString("yyyy/MM/dd(ddd)"), ff2, 1000);
             if (詳細) {
-                g.DrawString(詳細項目の名称, Systemfont, SystemBrush, new RectangleF(xOffset, yOffset - 6.0f * cell, (float)(xEnd) - size1.Width, (float)(Systemfont.GetHeight(g))), sf);
+                g.DrawString(詳細項目の名称, Systemfont, SystemBrush, new RectangleF(xOffset, yOffset - 6.0f * cell, xEnd - size1.Width, Systemfont.GetHeight(g)), sf);
             } else {
-                g.DrawString(cmb分類.Text, Systemfont, SystemBrush, new RectangleF(xOffset, yOffset - 6.0f * cell, (float)(xEnd) - size1.Width, (float)(Systemfont.GetHeight(g))), sf);
+                g.DrawString(cmb分類.Text, Systemfont, SystemBrush, new RectangleF(xOffset, yOffset - 6.0f * cell, xEnd - size1.Width, Systemfont.GetHeight(g)), sf);
             }
             StringFormat sfr = new StringFormat();
             sfr.Alignment = StringAlignment.Far;
             if (詳細) {
-                g.DrawString(Convert.ToDateTime(date).ToString("yyyy/MM/dd(ddd)"), ff2, SystemBrush, xOffset + (float)xEnd, yOffset - 4.7f * cell, sfr);
+                g.DrawString(Convert.ToDateTime(date).ToString("yyyy/MM/dd(ddd)"), ff2, SystemBrush, xOffset + xEnd, yOffset - 4.7f * cell, sfr);
             } else {
-                g.DrawString(DateTime.Today.ToString("yyyy/MM/dd(ddd)"), ff2, SystemBrush, xOffset + (float)xEnd, yOffset - 4.7f * cell, sfr);
+                g.DrawString(DateTime.Today.ToString("yyyy/MM/dd(ddd)"), ff2, SystemBrush, xOffset + xEnd, yOffset - 4.7f * cell, sfr);
             }
-            g.DrawLine(blackpen, xOffset, yOffset - 1.0f * cell, (float)(xEnd) + xOffset, yOffset - 1.0f * cell);
+            g.DrawLine(blackpen, xOffset, yOffset - 1.0f * cell, xEnd + xOffset, yOffset - 1.0f * cell);
             //２つ目の横線
             g.DrawLine(graypen, xOffset, yOffset, xEnd + xOffset, yOffset);
 
@@ -514,7 +514,7 @@ namespace PlanToDo {
                 if ((pData.Length / pDataDimension - 1 >= currentRow)) { //pDataの行要素数を行数で割った値を取得し、取得したレコードの数に達しない場合の処理
 
                     //No
-                    e.Graphics.DrawString(pData[0, currentRow], f, blackbrush, (float)(xOffset + left), (yOffset + margin * i + 0.9f * cell), sfr);
+                    e.Graphics.DrawString(pData[0, currentRow], f, blackbrush, xOffset + left, (yOffset + margin * i + 0.9f * cell), sfr);
 
                     //主な文字列
                     if (pData[3, currentRow] == "S") {  //箇条書きの行は開始地点を枠少し右にずらす
@@ -524,7 +524,7 @@ namespace PlanToDo {
                     }
 
                     //韻リストにチェックが入っている項目の場合チェック印をつける
-                    if (Convert.ToString(pData[2, currentRow]) == "True") {
+                    if (pData[2, currentRow] == "True") {
                         float fix2 = fix / cell / 4f;
                         Point[] DrawPoints;
                         if (pData[3, currentRow] == "S") {

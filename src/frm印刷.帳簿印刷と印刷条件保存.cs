@@ -231,7 +231,7 @@ namespace PlanToDo
                 dr["No"] = pMaxNo() + 1;
 
                 dr["印刷名称"] = f.f印刷設定名;
-                dr["プリンタ"] = Convert.ToString(cmb定形印刷プリンタ.Text);
+                dr["プリンタ"] = cmb定形印刷プリンタ.Text;
                 dr["用紙サイズ"] = Convert.ToString(cmb定形印刷用紙.SelectedValue);
                 if (rbA4.Checked)
                 {
@@ -353,7 +353,7 @@ namespace PlanToDo
                 if (dttb.Rows.Count == 0) return;
                 dr = dttb.Rows[0];
                 dr["印刷名称"] = f.f印刷設定名;
-                dr["プリンタ"] = Convert.ToString(cmb定形印刷プリンタ.Text);
+                dr["プリンタ"] = cmb定形印刷プリンタ.Text;
                 dr["用紙サイズ"] = Convert.ToString(cmb定形印刷用紙.SelectedValue);
                 if (rbA4.Checked)
                 {
@@ -456,7 +456,7 @@ namespace PlanToDo
             {
                 dr = dttb.Rows[0];
                 dr["印刷名称"] = "詳細印刷設定";
-                dr["プリンタ"] = Convert.ToString(cmb定形印刷プリンタ.Text);
+                dr["プリンタ"] = cmb定形印刷プリンタ.Text;
                 dr["用紙サイズ"] = Convert.ToString(cmb定形印刷用紙.SelectedValue);
                 if (rbA4.Checked)
                 {
@@ -491,7 +491,7 @@ namespace PlanToDo
                 {
                     dr["印刷内容"] = "BS";
                 }
-                dr["TODO分類"] = Convert.ToString(cmb分類.Text);
+                dr["TODO分類"] = cmb分類.Text;
                 dr["チェック済印刷"] = Convert.ToString(ckチェック済印刷.Checked);
                 dr["詳細印刷"] = Convert.ToString(ck詳細印刷.Checked);
                 dr["今週"] = Convert.ToString(ck今週.Checked);
@@ -525,7 +525,7 @@ namespace PlanToDo
                 dr["ID"] = nid;
                 dr["No"] = pMaxNo() + 1;
                 dr["印刷名称"] = "詳細印刷設定";
-                dr["プリンタ"] = Convert.ToString(cmb定形印刷プリンタ.Text);
+                dr["プリンタ"] = cmb定形印刷プリンタ.Text;
                 dr["用紙サイズ"] = Convert.ToString(cmb定形印刷用紙.SelectedValue);
                 if (rbA4.Checked)
                 {

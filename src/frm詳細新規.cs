@@ -363,12 +363,12 @@ namespace PlanToDo
 
         private void btn日_Click(object sender, EventArgs e)
         {
-            Form frmCal = new frmカレンダー描画();
-            (frmCal as frmカレンダー描画).frday = subDate;
+            frmカレンダー描画 frmCal = new frmカレンダー描画();
+            frmCal.frday = subDate;
             frmCal.ShowDialog();
-            if ((frmCal as frmカレンダー描画).fcOK)
+            if (frmCal.fcOK)
             {
-                txt項目名.Text += Convert.ToDateTime((frmCal as frmカレンダー描画).frday).ToString("M月d日");
+                txt項目名.Text += Convert.ToDateTime(frmCal.frday).ToString("M月d日");
             }
             frmCal.Dispose();
             txt項目名.SelectionStart = txt項目名.Text.Length;   // カーソルを一番後ろに移動
