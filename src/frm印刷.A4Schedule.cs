@@ -18,7 +18,7 @@ namespace PlanToDo
 			System.Drawing.Graphics g = e.Graphics;
 			System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("en-US");
 
-			float basePitch = 11.811f;	// 0.1mm
+			float basePitch = 11.811f;	// 1mm
 			float pageX;			// ページ左位置
 			float pageY;			// ページ上位置
 			if (rb左とじ.Checked) {
@@ -31,8 +31,8 @@ namespace PlanToDo
 			float lineh = 38*basePitch;		// 横罫線間隔
 			float w = 180 * basePitch;		// 印刷幅
 			float timeX = (9*basePitch) + (((float)nudセパレータ.Value) * basePitch);	// 時刻の文字位置
-			float done = timeX - (9*basePitch);				// チェックの文字位置
-			float overwork = timeX - (9*basePitch);			// 残業の文字位置
+			float dayX = timeX - (9*basePitch);				// 日付の文字位置
+			float weekdayX = timeX - (9*basePitch);			// 曜日の文字位置
 			float naiyou =  timeX + (8*basePitch);
 			float bunshou = (160*basePitch) - (((float)nudセパレータ.Value) * basePitch);
 			float strunit = bunshou / 16;
@@ -95,9 +95,9 @@ namespace PlanToDo
 
 			//Week Of Year
 			DateTime wDate = Convert.ToDateTime(pData[currentPage, 7]);
-			DateTime weekOfYear = new DateTime(wDate.Year, 1, 1);
-			int weekcounter = (int)((wDate - weekOfYear).TotalDays / 7)+1;	// Week Of Year
-			g.DrawString("WEEK " + weekcounter, sFont, FBrush, pageX +w, pageY-3.7f * basePitch, drawFormat);
+			DateTime yearStart = new DateTime(wDate.Year, 1, 1);
+			int weekOfYear = (int)((wDate - yearStart).TotalDays / 7)+1;	// Week Of Year
+			g.DrawString("WEEK " + weekOfYear, sFont, FBrush, pageX +w, pageY-3.7f * basePitch, drawFormat);
 
 			//ヘッダー破線
 			g.DrawLine(bborderPen, pageX, pageY-1 * basePitch, w + pageX, pageY-1 * basePitch);
@@ -115,21 +115,21 @@ namespace PlanToDo
 				g.DrawLine(bPen, pageX+timeX, pageY+lineh*i, pageX+timeX, pageY + lineh*(i+1));		// 時刻と内容の間の縦枠
 				g.DrawLine(bPen, pageX, pageY + lineh*(i+1), pageX +w, pageY + lineh*(i+1));		// 横枠線
 				
-				DateTime dHensu = Convert.ToDateTime(pData[currentPage, i + 1]);
-				o = 1.5f - dHensu.Day.ToString().Length;
+				DateTime rowDate = Convert.ToDateTime(pData[currentPage, i + 1]);
+				o = 1.5f - rowDate.Day.ToString().Length;
 				
-				if (myInputCheck.休日(dHensu.ToString("yyyy/MM/dd"))) {
-					g.DrawString(dHensu.Day.ToString(), ProtFont, EBrush, pageX + done + o*basePitch,pageY + lineh * i + 2.8f * basePitch);	// 日付部分
+				if (myInputCheck.休日(rowDate.ToString("yyyy/MM/dd"))) {
+					g.DrawString(rowDate.Day.ToString(), ProtFont, EBrush, pageX + dayX + o*basePitch,pageY + lineh * i + 2.8f * basePitch);	// 日付部分
 				} else {
-					g.DrawString(dHensu.Day.ToString(), ProtFont, FBrush, pageX + done + o*basePitch,pageY + lineh * i + 2.8f * basePitch);	// 日付部分
+					g.DrawString(rowDate.Day.ToString(), ProtFont, FBrush, pageX + dayX + o*basePitch,pageY + lineh * i + 2.8f * basePitch);	// 日付部分
 				}
 					//曜日				
-				if (dHensu.DayOfWeek == DayOfWeek.Sunday) {
-					g.DrawString(dHensu.ToString("ddd"), kFont, EBrush, pageX + overwork + 0 * basePitch,pageY + lineh * i + 11 * basePitch);
-					g.DrawString(dHensu.ToString("ddd",culture), jFont, EBrush, pageX + overwork + 3 * basePitch,pageY + lineh * i + 11.3f * basePitch);	// カルチャ 3
+				if (rowDate.DayOfWeek == DayOfWeek.Sunday) {
+					g.DrawString(rowDate.ToString("ddd"), kFont, EBrush, pageX + weekdayX + 0 * basePitch,pageY + lineh * i + 11 * basePitch);
+					g.DrawString(rowDate.ToString("ddd",culture), jFont, EBrush, pageX + weekdayX + 3 * basePitch,pageY + lineh * i + 11.3f * basePitch);	// カルチャ 3
 				}else {
-					g.DrawString(dHensu.ToString("ddd"), kFont, FBrush, pageX + overwork + 0 * basePitch,pageY + lineh * i + 11 * basePitch);
-					g.DrawString(dHensu.ToString("ddd",culture), jFont, FBrush, pageX + overwork + 3 * basePitch,pageY + lineh * i + 11.3f * basePitch);	// カルチャ 3
+					g.DrawString(rowDate.ToString("ddd"), kFont, FBrush, pageX + weekdayX + 0 * basePitch,pageY + lineh * i + 11 * basePitch);
+					g.DrawString(rowDate.ToString("ddd",culture), jFont, FBrush, pageX + weekdayX + 3 * basePitch,pageY + lineh * i + 11.3f * basePitch);	// カルチャ 3
 				}
 				
 				//罫線(時刻)
@@ -150,14 +150,14 @@ namespace PlanToDo
 				}
 				
 				//内容				スケジュールの件数取得
-				int RN =スケジュール件数(pData[currentPage, i + 1]);
+				int sCount =スケジュール件数(pData[currentPage, i + 1]);
 
 				string[,] sData = スケジュールデータ(pData[currentPage, i + 1]);
 
-				string PDbuf = "";
-				DateTime Hensu = Convert.ToDateTime(pData[currentPage, i + 1]);
+				string memo = "";
+				DateTime scheduleDate = Convert.ToDateTime(pData[currentPage, i + 1]);
 				
-				DateTime StartTime = new DateTime(Hensu.Year, Hensu.Month, Hensu.Day,8,0,0);
+				DateTime StartTime = new DateTime(scheduleDate.Year, scheduleDate.Month, scheduleDate.Day,8,0,0);
 				DateTime EndTime = new DateTime(Convert.ToDateTime(pData[currentPage, i + 1]).AddDays(1).Year, Convert.ToDateTime(pData[currentPage, i + 1]).AddDays(1).Month, Convert.ToDateTime(pData[currentPage, i + 1]).AddDays(1).Day,0,0,0);
 
 				float x;
@@ -170,16 +170,16 @@ namespace PlanToDo
 				tFormat.Trimming = System.Drawing.StringTrimming.EllipsisCharacter;		// 長い行に~を付ける
 				StringFormat mFormat = new System.Drawing.StringFormat();	// メモ行のサイズを測る為
 
-				for (int j =RN -1; j>= 0; j--) {
+				for (int j =sCount -1; j>= 0; j--) {
 					if (sData[j,1] == "0") {
 						// 時刻指定がない場合はメモです
 						if (sData[j,0] == "True") {
-							PDbuf = "■" + sData[j,2] + " " + PDbuf;
+							memo = "■" + sData[j,2] + " " + memo;
 						} else {
-							PDbuf = "□" + sData[j,2] + " " + PDbuf;
+							memo = "□" + sData[j,2] + " " + memo;
 						} 
 					} else {
-						string hh = Hensu.ToString("yyyyMMdd") + string.Format("{0:0000}", Convert.ToInt32(sData[j,1]));
+						string hh = scheduleDate.ToString("yyyyMMdd") + string.Format("{0:0000}", Convert.ToInt32(sData[j,1]));
 						DateTime sTime = DateTime.ParseExact(hh, "yyyyMMddHHmm", null);
 						x = (float)(((sTime - StartTime).TotalHours / (EndTime - StartTime).TotalHours)) * bunshou + naiyou;
 
@@ -217,7 +217,7 @@ namespace PlanToDo
 							}
 						} else {
 							frm汎用メッセージボックス msg = new frm汎用メッセージボックス();
-							msg.Message = "[" + Hensu.ToString("M/d") + " " + sData[j,1] + sData[j,2] + "]が\r\n重複しています。印刷されません。";
+							msg.Message = "[" + scheduleDate.ToString("M/d") + " " + sData[j,1] + sData[j,2] + "]が\r\n重複しています。印刷されません。";
 							msg.NoButton = false;
 							msg.ShowDialog();
 							msg.Dispose();
@@ -226,8 +226,8 @@ namespace PlanToDo
 						backKey = sData[j,1];
 					}
 				}
-				if (PDbuf != "") {			// メモ行
-					g.DrawString(PDbuf, ProtFontx, HBrush, new RectangleF(pageX + timeX +0.2f * basePitch, pageY + lineh*i + lineh - ProtFontx.GetHeight(g),  w - timeX + 1 * basePitch, ProtFontx.GetHeight(g)), tFormat);
+				if (memo != "") {			// メモ行
+					g.DrawString(memo, ProtFontx, HBrush, new RectangleF(pageX + timeX +0.2f * basePitch, pageY + lineh*i + lineh - ProtFontx.GetHeight(g),  w - timeX + 1 * basePitch, ProtFontx.GetHeight(g)), tFormat);
 					currentRow++;
 				}
 			}
@@ -241,7 +241,7 @@ namespace PlanToDo
 			System.Drawing.Graphics g = e.Graphics;
 			InputCheck myInputCheck = new InputCheck();
 
-			float basePitch = 11.811f;	// 0.1mm
+			float basePitch = 11.811f;	// 1mm
 			float pageX;			// ページ左位置
 			float pageY;			// ページ上位置
 			if (rb左とじ.Checked) {

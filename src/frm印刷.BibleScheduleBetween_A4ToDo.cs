@@ -11,7 +11,7 @@ namespace PlanToDo
         private void BibleScheduleBetween印刷(PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
-            InputCheck i = new InputCheck();
+            InputCheck ic = new InputCheck();
 
             float ミリ = 11.811f;
             float x, y;
@@ -96,9 +96,9 @@ namespace PlanToDo
                 if (pData.Length/pDataDimension - 1 >= currentRow)
                 {
                     //数字(日付)印刷
-                    if (i.IsDate(pData[0, currentRow]))
+                    if (ic.IsDate(pData[0, currentRow]))
                     {
-                        if (i.休日(pData[0, currentRow].Substring(0, 10)))
+                        if (ic.休日(pData[0, currentRow].Substring(0, 10)))
                         {
                             e.Graphics.DrawString(Convert.ToDateTime(pData[0, currentRow].Substring(0, 10)).ToString("M/dd (ddd)"),
                                                        f,

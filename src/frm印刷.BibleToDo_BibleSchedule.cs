@@ -247,7 +247,7 @@ namespace PlanToDo
 
             //  １　月ごとの表示
 
-            string[] masu1 = {
+            string[] hourLabels = {
                 "8","9","10","11","12","1","2","3","4","5","6","7","8","9","10","11","12"
             };
 
@@ -287,7 +287,7 @@ namespace PlanToDo
             // 枠線の内側線
             g.DrawLine(pen3, pLeft , pTop, pWidth + pLeft, pTop);
 
-            var form11 = new InputCheck();
+            var ic = new InputCheck();
 
             for (int i= 0; i <= 6; i++)
             {
@@ -308,7 +308,7 @@ namespace PlanToDo
                 DateTime dt = Convert.ToDateTime(pData[currentPage, i + 1]);
                 float subPosLeft1 = (1.5F - dt.Day.ToString().Length);
 
-                if( form11.休日( dt.ToString("yyyy/MM/dd") )){
+                if( ic.休日( dt.ToString("yyyy/MM/dd") )){
                     g.DrawString(dt.Day.ToString(), font2, brush4, pLeft + posLeft1 + subPosLeft1 * MM, pTop + rectHeight * i + 2.8F * MM);
                 }
                 else
@@ -346,13 +346,13 @@ namespace PlanToDo
                     if ( j <= 15 ) g.DrawLine(pen1, pLeft + posLeft3 + (posWidthDiv) * j + posWidthDiv/2 , pTop + rectHeight * i + 1.4F * MM, pLeft + posLeft3 + (posWidthDiv) * j + posWidthDiv / 2, pTop + rectHeight * i + 1.7F * MM);
 
                     // 数字
-                    if (masu1[j].Length == 1)
+                    if (hourLabels[j].Length == 1)
                     {
-                        g.DrawString(masu1[j], font7, brush1, pLeft + posLeft3 + (posWidthDiv) * j - 0.55F * MM, pTop + rectHeight * i + 0.2F * MM);
+                        g.DrawString(hourLabels[j], font7, brush1, pLeft + posLeft3 + (posWidthDiv) * j - 0.55F * MM, pTop + rectHeight * i + 0.2F * MM);
                     }
                     else
                     {
-                        g.DrawString(masu1[j], font7, brush1, pLeft + posLeft3 + (posWidthDiv) * j - 0.9F * MM, pTop + rectHeight * i + 0.2F * MM);
+                        g.DrawString(hourLabels[j], font7, brush1, pLeft + posLeft3 + (posWidthDiv) * j - 0.9F * MM, pTop + rectHeight * i + 0.2F * MM);
                     }
 
                 }
@@ -363,13 +363,13 @@ namespace PlanToDo
                  
                 int sc = スケジュール件数( pData[ currentPage, i + 1 ] );
                 var sData = スケジュールデータ(pData[currentPage, i + 1]);
-                var syori1 = "";
+                var memo = "";
 
-                DateTime range7_1 = new DateTime(dt.Year, dt.Month, dt.Day, 8, 0, 0);
-                DateTime range7_2 = new DateTime(dt.AddDays(1).Year, dt.AddDays(1).Month, dt.AddDays(1).Day, 0, 0, 0);
+                DateTime scaleStart = new DateTime(dt.Year, dt.Month, dt.Day, 8, 0, 0);
+                DateTime scaleEnd = new DateTime(dt.AddDays(1).Year, dt.AddDays(1).Month, dt.AddDays(1).Day, 0, 0, 0);
 
 
-                var syo = "";
+                var lastTime = "";
 
                 // 行書込み位置調整用
 
@@ -385,11 +385,11 @@ namespace PlanToDo
                         // 日時指定なしなので、スケジュールの上から順に表示する。ただし、線は書かない。
                         if (sData[j, 0] == "True") // チェック状態
                         {
-                            syori1 = "■" + sData[j, 2] + " " + syori1;
+                            memo = "■" + sData[j, 2] + " " + memo;
                         }
                         else
                         {
-                            syori1 = "□" + sData[j, 2] + " " + syori1;
+                            memo = "□" + sData[j, 2] + " " + memo;
                         }
                         
                     }
@@ -399,68 +399,68 @@ namespace PlanToDo
 
 
                         // 7:00 なら 0700
-                        var sT2 = dt.ToString("yyyyMMdd") + string.Format("{0:0000}", Convert.ToInt32(sData[j, 1]));
-                        var range6 = DateTime.ParseExact(sT2, "yyyyMMddHHmm", null);
-                        var r7 = (float)((range6 - range7_1).TotalHours / (range7_2 - range7_1).TotalHours) * posWidth + posLeft3;
+                        var timeText = dt.ToString("yyyyMMdd") + string.Format("{0:0000}", Convert.ToInt32(sData[j, 1]));
+                        var itemTime = DateTime.ParseExact(timeText, "yyyyMMddHHmm", null);
+                        var itemLeft = (float)((itemTime - scaleStart).TotalHours / (scaleEnd - scaleStart).TotalHours) * posWidth + posLeft3;
 
 
                         var size1 = g.MeasureString(sData[j, 2], font1, 1000, format5);
 
                         // 時刻が前の予定と重複していない場合
-                        if (sData[j, 1] != syo)
+                        if (sData[j, 1] != lastTime)
                         {
 
-                            if (range6.ToString("mm") == "00" || range6.ToString("mm") == "30")
+                            if (itemTime.ToString("mm") == "00" || itemTime.ToString("mm") == "30")
                             {
-                                g.DrawString(sData[j, 2], font1, brush2, new RectangleF(pLeft + (int)r7 - 0.2F * MM, (int)pTop + rectHeight * i + 2.0F * MM, pWidth2 - r7 - pLeft, rectHeight - font1.GetHeight(g) - 2.0F * MM), format4);
-                                int newY1 = (int)(size1.Width / (pWidth2 - r7 - pLeft - 0.2F * MM)) + 1;
-                                float newH1 = pTop + rectHeight * i + 2.0F * MM + newY1 * (font1.GetHeight(g));
+                                g.DrawString(sData[j, 2], font1, brush2, new RectangleF(pLeft + (int)itemLeft - 0.2F * MM, (int)pTop + rectHeight * i + 2.0F * MM, pWidth2 - itemLeft - pLeft, rectHeight - font1.GetHeight(g) - 2.0F * MM), format4);
+                                int lineCount = (int)(size1.Width / (pWidth2 - itemLeft - pLeft - 0.2F * MM)) + 1;
+                                float lineY = pTop + rectHeight * i + 2.0F * MM + lineCount * (font1.GetHeight(g));
 
-                                if (rectHeight - font1.GetHeight(g) - 2.0F * MM + 0.5F * MM < pTop + rectHeight * i + 2F * MM + newY1 * ( font1.GetHeight(g) ) - (pTop + rectHeight * i + 1.6F * MM))
+                                if (rectHeight - font1.GetHeight(g) - 2.0F * MM + 0.5F * MM < pTop + rectHeight * i + 2F * MM + lineCount * ( font1.GetHeight(g) ) - (pTop + rectHeight * i + 1.6F * MM))
                                 {
-                                    newH1 = pTop + rectHeight * i + 1.6F * MM + rectHeight - font1.GetHeight(g) - 2.0F * MM + 0.5F * MM;
+                                    lineY = pTop + rectHeight * i + 1.6F * MM + rectHeight - font1.GetHeight(g) - 2.0F * MM + 0.5F * MM;
                                 }
-                                g.DrawLine(pen4, pLeft + r7, pTop + rectHeight * i + 1.6F * MM, pLeft + r7, newH1);
-                                float r8;
+                                g.DrawLine(pen4, pLeft + itemLeft, pTop + rectHeight * i + 1.6F * MM, pLeft + itemLeft, lineY);
+                                float lineRight;
 
-                                if (pWidth2 - r7 - pLeft > size1.Width)
+                                if (pWidth2 - itemLeft - pLeft > size1.Width)
                                 {
-                                    r8 = pLeft + r7 + size1.Width - 2F * MM;
+                                    lineRight = pLeft + itemLeft + size1.Width - 2F * MM;
                                 }
                                 else
                                 {
-                                    r8 = pWidth2 - 2F * MM;
+                                    lineRight = pWidth2 - 2F * MM;
                                 }
 
 
-                                g.DrawLine(pen1, pLeft + r7, newH1, r8, newH1);
+                                g.DrawLine(pen1, pLeft + itemLeft, lineY, lineRight, lineY);
 
                             }
                             else
                             {
-                                g.DrawString( range6.ToString("H:mm") +  sData[j, 2], font1, brush2, new RectangleF(pLeft + (int)r7 - 0.2F * MM, (int)pTop + rectHeight * i + 2.0F * MM, pWidth2 - r7 - pLeft, rectHeight - font1.GetHeight(g) - 2.0F * MM), format4);
+                                g.DrawString( itemTime.ToString("H:mm") +  sData[j, 2], font1, brush2, new RectangleF(pLeft + (int)itemLeft - 0.2F * MM, (int)pTop + rectHeight * i + 2.0F * MM, pWidth2 - itemLeft - pLeft, rectHeight - font1.GetHeight(g) - 2.0F * MM), format4);
 
-                                int newY1 = (int)(size1.Width / (pWidth2 - r7 - pLeft - 0.2F * MM)) + 1;
-                                float newH1 = pTop + rectHeight * i + 2.0F * MM + newY1 * (font1.GetHeight(g));
+                                int lineCount = (int)(size1.Width / (pWidth2 - itemLeft - pLeft - 0.2F * MM)) + 1;
+                                float lineY = pTop + rectHeight * i + 2.0F * MM + lineCount * (font1.GetHeight(g));
 
-                                if (rectHeight - font1.GetHeight(g) - 2.0F * MM + 0.5F * MM < pTop + rectHeight * i + 2F * MM + newY1 * (font1.GetHeight(g)) - (pTop + rectHeight * i + 1.6F * MM))
+                                if (rectHeight - font1.GetHeight(g) - 2.0F * MM + 0.5F * MM < pTop + rectHeight * i + 2F * MM + lineCount * (font1.GetHeight(g)) - (pTop + rectHeight * i + 1.6F * MM))
                                 {
-                                    newH1 = pTop + rectHeight * i + 1.6F * MM + rectHeight - font1.GetHeight(g) - 2.0F * MM + 0.5F * MM;
+                                    lineY = pTop + rectHeight * i + 1.6F * MM + rectHeight - font1.GetHeight(g) - 2.0F * MM + 0.5F * MM;
                                 }
                                 
-                                g.DrawLine(pen4, pLeft + r7, pTop + rectHeight * i + 1.6F * MM, pLeft + r7, newH1);
+                                g.DrawLine(pen4, pLeft + itemLeft, pTop + rectHeight * i + 1.6F * MM, pLeft + itemLeft, lineY);
 
-                                float r8;
+                                float lineRight;
 
-                                if (pWidth2 - r7 - pLeft > size1.Width)
+                                if (pWidth2 - itemLeft - pLeft > size1.Width)
                                 {
-                                    r8 = pLeft + r7 + size1.Width - 2F * MM;
+                                    lineRight = pLeft + itemLeft + size1.Width - 2F * MM;
                                 }
                                 else
                                 {
-                                    r8 = pWidth2 - 2F * MM;
+                                    lineRight = pWidth2 - 2F * MM;
                                 }
-                                g.DrawLine( pen1, pLeft + r7, newH1, r8, newH1);
+                                g.DrawLine( pen1, pLeft + itemLeft, lineY, lineRight, lineY);
 
                             }
 
@@ -468,23 +468,23 @@ namespace PlanToDo
                         else
                         {
                             // スケジュールに時刻が重複している
-                            var form10 = new frm汎用メッセージボックス();
-                            form10.Message = "[" + ( dt.ToString("M/d") +" "+ sData[j, 1] + sData[j, 2]) + "]が\r\n重複しています。印刷されません。";
-                            form10.NoButton = false;
-                            form10.ShowDialog();
-                            form10.Dispose();
+                            var frm = new frm汎用メッセージボックス();
+                            frm.Message = "[" + ( dt.ToString("M/d") +" "+ sData[j, 1] + sData[j, 2]) + "]が\r\n重複しています。印刷されません。";
+                            frm.NoButton = false;
+                            frm.ShowDialog();
+                            frm.Dispose();
                         }
                         
                         // 次に書く予定の右端
-                        pWidth2 = pLeft + r7;
-                        syo = sData[j, 1];
+                        pWidth2 = pLeft + itemLeft;
+                        lastTime = sData[j, 1];
                     }
                 }
 
                 // メモの書き込み      
-                if (syori1 != "")
+                if (memo != "")
                 {
-                    g.DrawString(syori1, font1, brush2, new RectangleF(pLeft + posLeft + 0.2F * MM, pTop + rectHeight * i + rectHeight - font1.GetHeight(g), pWidth - posLeft + 1 * MM, font1.GetHeight(g)), format4);
+                    g.DrawString(memo, font1, brush2, new RectangleF(pLeft + posLeft + 0.2F * MM, pTop + rectHeight * i + rectHeight - font1.GetHeight(g), pWidth - posLeft + 1 * MM, font1.GetHeight(g)), format4);
                     currentRow++;
                 }
             }

@@ -57,13 +57,13 @@ namespace PlanToDo
             }
             SolidBrush drawBrush2 = new SolidBrush(System.Drawing.ColorTranslator.FromHtml(strColor));
             SolidBrush drawBrush4 = new SolidBrush(System.Drawing.ColorTranslator.FromHtml("#FF3300"));
-            System.Drawing.FontFamily[] strs = System.Drawing.FontFamily.Families;
+            System.Drawing.FontFamily[] fontFamilies = System.Drawing.FontFamily.Families;
             System.Drawing.FontFamily ff = new System.Drawing.FontFamily("ＭＳ Ｐ明朝");
-            foreach (System.Drawing.FontFamily str in strs)
+            foreach (System.Drawing.FontFamily fontFamily in fontFamilies)
             {
-                if (str.Name == cmbフォント.Text)
+                if (fontFamily.Name == cmbフォント.Text)
                 {
-                    ff = str;
+                    ff = fontFamily;
                 }
             }
             Font drawFont = new Font(ff, Convert.ToInt32(cmbフォントサイズ.Text));
@@ -75,12 +75,12 @@ namespace PlanToDo
             Font drawFont35 = new Font("ＭＳ ゴシック", 4);
             StringFormat sf = new StringFormat();
             sf.Alignment = StringAlignment.Far;
-            string[] strX = new string[17] { "8", "9", "10", "11", "12", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12" };
+            string[] strHours = new string[17] { "8", "9", "10", "11", "12", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12" };
             string strMonth = "";
-            string buf;
+            string strPrevTime;
             float fMonth = 0;
             InputCheck cHoliday = new InputCheck();
-            System.DateTime D, D2;
+            System.DateTime D, DStart;
 
             g.PageUnit = System.Drawing.GraphicsUnit.Document;
 
@@ -102,8 +102,8 @@ namespace PlanToDo
 
             int WeekN = 0;
             D = Convert.ToDateTime(pData[currentPage, 7]);
-            DateTime D2000 = new DateTime(D.Year, 1, 1);
-            WeekN = (Int32)(D - D2000).TotalDays / 7 + 1;
+            DateTime DNewYear = new DateTime(D.Year, 1, 1);
+            WeekN = (Int32)(D - DNewYear).TotalDays / 7 + 1;
             g.DrawString("WEEK " + WeekN.ToString(), drawFont3, drawBrush, MarginHorizontal + iWidth, MarginVertical - 3.7f * fUnit, sf);
             g.DrawLine(penBold2, MarginHorizontal, MarginVertical - 1 * fUnit, iWidth + MarginHorizontal, MarginVertical - 1 * fUnit);
             g.DrawLine(penWidth, MarginHorizontal, MarginVertical, iWidth + MarginHorizontal, MarginVertical);
@@ -160,13 +160,13 @@ namespace PlanToDo
                     {
                         g.DrawLine(pen1, MarginHorizontal + iSep2 + iGrid2 * j + iGrid2 / 2, MarginVertical + iRowH * i + 1.4f * fUnit, MarginHorizontal + iSep2 + iGrid2 * j + iGrid2 / 2, MarginVertical + iRowH * i + 1.7f * fUnit);
                     }
-                    if (strX[j].Length == 1)
+                    if (strHours[j].Length == 1)
                     {
-                        g.DrawString(strX[j], drawFont35, drawBrush, MarginHorizontal + iSep2 + iGrid2 * j - 0.55f * fUnit, MarginVertical + iRowH * i + 0.2f * fUnit);
+                        g.DrawString(strHours[j], drawFont35, drawBrush, MarginHorizontal + iSep2 + iGrid2 * j - 0.55f * fUnit, MarginVertical + iRowH * i + 0.2f * fUnit);
                     }
                     else
                     {
-                        g.DrawString(strX[j], drawFont35, drawBrush, MarginHorizontal + iSep2 + iGrid2 * j - 0.9f * fUnit, MarginVertical + iRowH * i + 0.2f * fUnit);
+                        g.DrawString(strHours[j], drawFont35, drawBrush, MarginHorizontal + iSep2 + iGrid2 * j - 0.9f * fUnit, MarginVertical + iRowH * i + 0.2f * fUnit);
                     }
                 }
 
@@ -176,9 +176,9 @@ namespace PlanToDo
                 string NowMark = "";
                 int iMarkType = 0;
 
-                D2 = new System.DateTime(D.Year, D.Month, D.Day, 8, 0, 0);
-                DateTime D2x = new System.DateTime(D.AddDays(1).Year, D.AddDays(1).Month, D.AddDays(1).Day, 00, 00, 0);
-                buf = "";
+                DStart = new System.DateTime(D.Year, D.Month, D.Day, 8, 0, 0);
+                DateTime DEnd = new System.DateTime(D.AddDays(1).Year, D.AddDays(1).Month, D.AddDays(1).Day, 00, 00, 0);
+                strPrevTime = "";
                 StringFormat tFormat = new StringFormat();
                 tFormat.Trimming = StringTrimming.EllipsisCharacter;
                 StringFormat MarkFormat = new StringFormat();
@@ -198,16 +198,16 @@ namespace PlanToDo
                     }
                     else
                     {
-                        string strX2 = D.ToString("yyyyMMdd") + string.Format("{0:0000}", Convert.ToInt32(dataX[y, 1]));
-                        DateTime D32 = DateTime.ParseExact(strX2, "yyyyMMddHHmm", null);
-                        float fIStart = Convert.ToSingle((D32 - D2).TotalHours / (D2x - D2).TotalHours) * iScale + iSep2;
+                        string strTime = D.ToString("yyyyMMdd") + string.Format("{0:0000}", Convert.ToInt32(dataX[y, 1]));
+                        DateTime DItem = DateTime.ParseExact(strTime, "yyyyMMddHHmm", null);
+                        float fIStart = Convert.ToSingle((DItem - DStart).TotalHours / (DEnd - DStart).TotalHours) * iScale + iSep2;
 
                         string strx;
                         strx = dataX[y, 2];
                         SizeF sizeF = g.MeasureString(strx, drawFont, 1000, MarkFormat);
-                        if (dataX[y, 1] != buf)
+                        if (dataX[y, 1] != strPrevTime)
                         {
-                            if (D32.ToString("mm") == "00" || D32.ToString("mm") == "30")
+                            if (DItem.ToString("mm") == "00" || DItem.ToString("mm") == "30")
                             {
                                 g.DrawString(dataX[y, 2], drawFont, drawBrush2, new RectangleF(MarginHorizontal + (int)fIStart - 0.2F * fUnit, (int)MarginVertical + iRowH * i + 2 * fUnit, fRight - fIStart - MarginHorizontal, iRowH - drawFont.GetHeight(g) - 2 * fUnit), tFormat);
                                 iMarkType = (int)(sizeF.Width / (fRight - fIStart - MarginHorizontal - 0.2F * fUnit)) + 1;
@@ -232,7 +232,7 @@ namespace PlanToDo
                             }
                             else
                             {
-                                g.DrawString(D32.ToString("H:mm") + dataX[y, 2], drawFont, drawBrush2, new RectangleF(MarginHorizontal + (int)fIStart - 0.2F * fUnit, (int)MarginVertical + iRowH * i + 2 * fUnit, fRight - fIStart - MarginHorizontal, iRowH - drawFont.GetHeight(g) - 2 * fUnit), tFormat);
+                                g.DrawString(DItem.ToString("H:mm") + dataX[y, 2], drawFont, drawBrush2, new RectangleF(MarginHorizontal + (int)fIStart - 0.2F * fUnit, (int)MarginVertical + iRowH * i + 2 * fUnit, fRight - fIStart - MarginHorizontal, iRowH - drawFont.GetHeight(g) - 2 * fUnit), tFormat);
                                 iMarkType = (int)(sizeF.Width / (fRight - fIStart - MarginHorizontal - 0.2F * fUnit)) + 1;
                                 float fH = MarginVertical + iRowH * i + 2 * fUnit + iMarkType * drawFont.GetHeight(g);
                                 if (-2 * fUnit - drawFont.GetHeight(g) + iRowH + 0.5f * fUnit < MarginVertical + iRowH * i + 2 * fUnit + iMarkType * drawFont.GetHeight(g) - (MarginVertical + iRowH * i + 1.6f * fUnit))
@@ -264,7 +264,7 @@ namespace PlanToDo
                             }
                         }
                         fRight = MarginHorizontal + fIStart;
-                        buf = dataX[y, 1];
+                        strPrevTime = dataX[y, 1];
                     }
                 }
                 if (NowMark != "")
@@ -323,13 +323,13 @@ namespace PlanToDo
             SolidBrush drawBrush = new SolidBrush(System.Drawing.ColorTranslator.FromHtml(strColor));
             SolidBrush drawBrush2 = new SolidBrush(System.Drawing.ColorTranslator.FromHtml("#FF3300"));
             SolidBrush drawBrush3 = new SolidBrush(System.Drawing.Color.DarkBlue);
-            System.Drawing.FontFamily[] strs = System.Drawing.FontFamily.Families;
+            System.Drawing.FontFamily[] fontFamilies = System.Drawing.FontFamily.Families;
             System.Drawing.FontFamily ff = new System.Drawing.FontFamily("ＭＳ Ｐ明朝");
-            foreach (System.Drawing.FontFamily str in strs)
+            foreach (System.Drawing.FontFamily fontFamily in fontFamilies)
             {
-                if (str.Name == cmbフォント.Text)
+                if (fontFamily.Name == cmbフォント.Text)
                 {
-                    ff = str;
+                    ff = fontFamily;
                 }
             }
             Font drawFont = new Font(ff, Convert.ToInt32(cmbフォントサイズ.Text));

@@ -311,31 +311,31 @@ namespace PlanToDo {
             DataSetToDo ds5 = new DataSetToDo();
             ds5.dn.Clear();
 
-            for (DateTime i = Convert.ToDateTime(txt期間開始.Text); i <= Convert.ToDateTime(txt期間終了.Text); i = i.AddDays(1)) {
+            for (DateTime day = Convert.ToDateTime(txt期間開始.Text); day <= Convert.ToDateTime(txt期間終了.Text); day = day.AddDays(1)) {
                 q2 = "SELECT * FROM TODOリスト WHERE 分類 = 1 AND 登録日 = @date ORDER BY 時刻, ID";
 
                 SQLiteDataAdapter da2 = new SQLiteDataAdapter(q2, cn2);
-                da2.SelectCommand.Parameters.AddWithValue("@date", i.ToString("yyyy/MM/dd"));
+                da2.SelectCommand.Parameters.AddWithValue("@date", day.ToString("yyyy/MM/dd"));
                 SQLiteCommandBuilder cb2 = new SQLiteCommandBuilder(da2);
                 DataSet ds2 = new DataSet();
                 da2.Fill(ds2, "S");
                 DataTable dt2 = new DataTable();
                 dt2 = ds2.Tables["S"];
                 DataRow row2 = null;
-                string dt;
-                ds5.dn.Rows.Add(new object[] { i.ToString("yyyy/MM/dd (ddd)")
+                string time;
+                ds5.dn.Rows.Add(new object[] { day.ToString("yyyy/MM/dd (ddd)")
                                                  , ""
                                                  , ""
                                                  , "M"});
                 for (int x = 0; x < dt2.Rows.Count; x++) {
                     row2 = dt2.Rows[x];
                     if (Convert.ToInt32(row2["時刻"]) == 0) {
-                        dt = "";
+                        time = "";
                     } else {
                         DateTime d = DateTime.ParseExact(string.Format("{0:0000}", Convert.ToInt32(row2["時刻"])), "HHmm", null);
-                        dt = d.ToString("HH:mm");
+                        time = d.ToString("HH:mm");
                     }
-                    ds5.dn.Rows.Add(new object[] { dt
+                    ds5.dn.Rows.Add(new object[] { time
                                                  , Convert.ToString(row2["項目名"])
                                                  , Convert.ToString(row2["完了チェック"])
                                                  , "S"});
@@ -359,20 +359,20 @@ namespace PlanToDo {
 
         private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) {
             if (currentPage <= needPage - 1) {  //ページ数が必要なページ数より満たない場合
-                printToDoList(e);
+                印刷形式別印刷(e);
                 //e.HasMorePagesを「true」にすると印の余り全てへの印刷の繰り返しに入る
 
                 e.HasMorePages = true;
             } else {
                 //現ページ数が必要なページ数と同じかそれより多い場合
-                printToDoList(e); //印刷処理
+                印刷形式別印刷(e); //印刷処理
                 //e.HasMorePagesを「flase」にして無限ループを防ぐ
                 e.HasMorePages = false;
             }
             currentPage++;
         }
 
-        private void printToDoList(System.Drawing.Printing.PrintPageEventArgs e) {
+        private void 印刷形式別印刷(System.Drawing.Printing.PrintPageEventArgs e) {
             //印刷設定を取得し、印刷形式（ミニ６穴かA4か）を判断する
 
             //ミニ６穴での印刷
@@ -414,43 +414,43 @@ namespace PlanToDo {
             //0.03937インチ(1mm)を基本単位として扱えるようにしておく
             //どのサイズのフォントでも文字の高さ(Height)は変わらず、
             //見た目の高さ(GetHeightの値)は以下の高さより小さいかわからないが同じになるフォントを使用サイズごとに選択するため基本単位高さとして使用する。
-            float cell = 11.811f;
+            float mm = 11.811f;
             float xOffset;
             float yOffset;
             if (rb左とじ.Checked) {
-                xOffset = 8 * cell + (float)nud横.Value * cell + (float)nud左とじ差分.Value * cell;
-                yOffset = 6 * cell + (float)nud縦.Value * cell;
+                xOffset = 8 * mm + (float)nud横.Value * mm + (float)nud左とじ差分.Value * mm;
+                yOffset = 6 * mm + (float)nud縦.Value * mm;
             } else {
-                xOffset = 2 * cell + (float)nud横.Value * cell;
-                yOffset = 6 * cell + (float)nud縦.Value * cell;
+                xOffset = 2 * mm + (float)nud横.Value * mm;
+                yOffset = 6 * mm + (float)nud縦.Value * mm;
             }
 
             float HEIGHT = (Convert.ToInt32(cmbフォントサイズ.Text) - 7.0f) / 3.0f + 4.0f;
-            var margin = HEIGHT * cell;
-            float xEnd = 65.0f * cell;
+            var rowHeight = HEIGHT * mm;
+            float xEnd = 65.0f * mm;
             //印刷のwidthの最大値は640だが、設定できるのは箇条書きマークと文字のずれが少ない660。
             //660まで設定できるが、マージンを超えて文字が用紙端に印刷されてしまう場合があるため、フォントサイズに応じて値を減らす
-            int width = 660 - (int)(((Convert.ToInt32(cmbフォントサイズ.Text) - 7) / 2) * cell) - (int)((float)nudセパレータ.Value * cell);
-            float fix = (HEIGHT - 1.0f) * cell;
+            int width = 660 - (int)(((Convert.ToInt32(cmbフォントサイズ.Text) - 7) / 2) * mm) - (int)((float)nudセパレータ.Value * mm);
+            float fix = (HEIGHT - 1.0f) * mm;
             //箇条書き間線の開始位置
-            float sborder = 5.0f * cell + (Convert.ToInt32(cmbフォントサイズ.Text) - 7.0f) / 4.0f * cell + (float)nudセパレータ.Value * cell;
-            float left = sborder - 0.5f * cell;
-            float rightBorder = sborder + 0.5f * cell;
-            float xNum = (sborder + margin);
-            float mark = margin;
+            float sborder = 5.0f * mm + (Convert.ToInt32(cmbフォントサイズ.Text) - 7.0f) / 4.0f * mm + (float)nudセパレータ.Value * mm;
+            float left = sborder - 0.5f * mm;
+            float rightBorder = sborder + 0.5f * mm;
+            float xNum = (sborder + rowHeight);
+            float mark = rowHeight;
             Color c;
             string color = ライン色;
             if (color.Substring(0, 2) == "ff") { color = "#" + color.Remove(0, 2); };
             c = ColorTranslator.FromHtml(color);
 
             //色・フォント・ペンサイズの設定
-            Pen graypen = new Pen(c, (float)Convert.ToDouble(cmbライン幅.Text));//線幅の設定
-            Pen blackpen = new Pen(c, 3.0f);//最初の横線
+            Pen linepen = new Pen(c, (float)Convert.ToDouble(cmbライン幅.Text));//線幅の設定
+            Pen boldpen = new Pen(c, 3.0f);//最初の横線
             Pen redpen = new Pen(Color.Red, Convert.ToInt32(cmbフォントサイズ.Text) - 7.0f + 8.0f);//チェック
             color = 文字色;
             if (color.Substring(0, 2) == "ff") { color = "#" + color.Remove(0, 2); };
             c = ColorTranslator.FromHtml(color);
-            SolidBrush blackbrush = new SolidBrush(c);//明朝の設定用
+            SolidBrush textbrush = new SolidBrush(c);//明朝の設定用
             SolidBrush SystemBrush = new SolidBrush(Color.DarkBlue);//システム文字の設定用
 
             //フォント設定
@@ -477,67 +477,67 @@ namespace PlanToDo {
             //当日もしくはスケジュールの場合はその開始日付を取得
             SizeF size1 = g.MeasureString(DateTime.Today.ToString("yyyy/MM/dd(ddd)"), ff2, 1000);
             if (詳細) {
-                g.DrawString(詳細項目の名称, Systemfont, SystemBrush, new RectangleF(xOffset, yOffset - 6.0f * cell, xEnd - size1.Width, Systemfont.GetHeight(g)), sf);
+                g.DrawString(詳細項目の名称, Systemfont, SystemBrush, new RectangleF(xOffset, yOffset - 6.0f * mm, xEnd - size1.Width, Systemfont.GetHeight(g)), sf);
             } else {
-                g.DrawString(cmb分類.Text, Systemfont, SystemBrush, new RectangleF(xOffset, yOffset - 6.0f * cell, xEnd - size1.Width, Systemfont.GetHeight(g)), sf);
+                g.DrawString(cmb分類.Text, Systemfont, SystemBrush, new RectangleF(xOffset, yOffset - 6.0f * mm, xEnd - size1.Width, Systemfont.GetHeight(g)), sf);
             }
             StringFormat sfr = new StringFormat();
             sfr.Alignment = StringAlignment.Far;
             if (詳細) {
-                g.DrawString(Convert.ToDateTime(date).ToString("yyyy/MM/dd(ddd)"), ff2, SystemBrush, xOffset + xEnd, yOffset - 4.7f * cell, sfr);
+                g.DrawString(Convert.ToDateTime(date).ToString("yyyy/MM/dd(ddd)"), ff2, SystemBrush, xOffset + xEnd, yOffset - 4.7f * mm, sfr);
             } else {
-                g.DrawString(DateTime.Today.ToString("yyyy/MM/dd(ddd)"), ff2, SystemBrush, xOffset + xEnd, yOffset - 4.7f * cell, sfr);
+                g.DrawString(DateTime.Today.ToString("yyyy/MM/dd(ddd)"), ff2, SystemBrush, xOffset + xEnd, yOffset - 4.7f * mm, sfr);
             }
-            g.DrawLine(blackpen, xOffset, yOffset - 1.0f * cell, xEnd + xOffset, yOffset - 1.0f * cell);
+            g.DrawLine(boldpen, xOffset, yOffset - 1.0f * mm, xEnd + xOffset, yOffset - 1.0f * mm);
             //２つ目の横線
-            g.DrawLine(graypen, xOffset, yOffset, xEnd + xOffset, yOffset);
+            g.DrawLine(linepen, xOffset, yOffset, xEnd + xOffset, yOffset);
 
             //３つ目以降罫線引きと文字印刷
             //４つ目以降
             for (int i = 0; i <= RN - 1; i++) { //全ての行で処理を実行
-                g.DrawLine(graypen, xOffset, yOffset + margin * i, xOffset, yOffset + margin * (i + 1)); //左縦線
-                g.DrawLine(graypen, xOffset + sborder, yOffset + margin * i, xOffset + sborder, yOffset + margin * (i + 1)); //中央縦線
-                g.DrawLine(graypen, xOffset + xEnd, yOffset + margin * i, xOffset + xEnd, yOffset + margin * (i + 1)); //右縦線
-                g.DrawLine(graypen, xOffset, yOffset + margin * (i + 1), xOffset + xEnd, yOffset + margin * (i + 1)); //横線
+                g.DrawLine(linepen, xOffset, yOffset + rowHeight * i, xOffset, yOffset + rowHeight * (i + 1)); //左縦線
+                g.DrawLine(linepen, xOffset + sborder, yOffset + rowHeight * i, xOffset + sborder, yOffset + rowHeight * (i + 1)); //中央縦線
+                g.DrawLine(linepen, xOffset + xEnd, yOffset + rowHeight * i, xOffset + xEnd, yOffset + rowHeight * (i + 1)); //右縦線
+                g.DrawLine(linepen, xOffset, yOffset + rowHeight * (i + 1), xOffset + xEnd, yOffset + rowHeight * (i + 1)); //横線
                 if (pData.Length / pDataDimension > currentRow && pData[3, currentRow] == "S") {
-                    g.DrawLine(graypen, xOffset + rightBorder + mark, yOffset + margin * i + 0.5f * cell, xOffset + rightBorder + fix + mark, yOffset + margin * i + 0.5f * cell); //上箇条書き間線
-                    g.DrawLine(graypen, xOffset + rightBorder + mark, yOffset + margin * i + 0.5f * cell + (margin - cell), xOffset + rightBorder + fix + mark, yOffset + margin * i + 0.5f * cell + (margin - cell)); //下箇条書き間線
-                    g.DrawLine(graypen, xOffset + rightBorder + mark, yOffset + margin * i + 0.5f * cell, xOffset + rightBorder + mark, yOffset + margin * i + 0.5f * cell + (margin - cell)); //左箇条書き間線
-                    g.DrawLine(graypen, xOffset + rightBorder + fix + mark, yOffset + margin * i + 0.5f * cell, xOffset + rightBorder + fix + mark, yOffset + margin * i + 0.5f * cell + (margin - cell)); //右箇条書き間線
+                    g.DrawLine(linepen, xOffset + rightBorder + mark, yOffset + rowHeight * i + 0.5f * mm, xOffset + rightBorder + fix + mark, yOffset + rowHeight * i + 0.5f * mm); //上箇条書き間線
+                    g.DrawLine(linepen, xOffset + rightBorder + mark, yOffset + rowHeight * i + 0.5f * mm + (rowHeight - mm), xOffset + rightBorder + fix + mark, yOffset + rowHeight * i + 0.5f * mm + (rowHeight - mm)); //下箇条書き間線
+                    g.DrawLine(linepen, xOffset + rightBorder + mark, yOffset + rowHeight * i + 0.5f * mm, xOffset + rightBorder + mark, yOffset + rowHeight * i + 0.5f * mm + (rowHeight - mm)); //左箇条書き間線
+                    g.DrawLine(linepen, xOffset + rightBorder + fix + mark, yOffset + rowHeight * i + 0.5f * mm, xOffset + rightBorder + fix + mark, yOffset + rowHeight * i + 0.5f * mm + (rowHeight - mm)); //右箇条書き間線
                 } else {
-                    g.DrawLine(graypen, xOffset + rightBorder, yOffset + margin * i + 0.5f * cell, xOffset + rightBorder + fix, yOffset + margin * i + 0.5f * cell); //上箇条書き間線
-                    g.DrawLine(graypen, xOffset + rightBorder, yOffset + margin * i + 0.5f * cell + (margin - cell), xOffset + rightBorder + fix, yOffset + margin * i + 0.5f * cell + (margin - cell)); //下箇条書き間線
-                    g.DrawLine(graypen, xOffset + rightBorder, yOffset + margin * i + 0.5f * cell, xOffset + rightBorder, yOffset + margin * i + 0.5f * cell + (margin - cell)); //左箇条書き間線
-                    g.DrawLine(graypen, xOffset + rightBorder + fix, yOffset + margin * i + 0.5f * cell, xOffset + rightBorder + fix, yOffset + margin * i + 0.5f * cell + (margin - cell)); //右箇条書き間線
+                    g.DrawLine(linepen, xOffset + rightBorder, yOffset + rowHeight * i + 0.5f * mm, xOffset + rightBorder + fix, yOffset + rowHeight * i + 0.5f * mm); //上箇条書き間線
+                    g.DrawLine(linepen, xOffset + rightBorder, yOffset + rowHeight * i + 0.5f * mm + (rowHeight - mm), xOffset + rightBorder + fix, yOffset + rowHeight * i + 0.5f * mm + (rowHeight - mm)); //下箇条書き間線
+                    g.DrawLine(linepen, xOffset + rightBorder, yOffset + rowHeight * i + 0.5f * mm, xOffset + rightBorder, yOffset + rowHeight * i + 0.5f * mm + (rowHeight - mm)); //左箇条書き間線
+                    g.DrawLine(linepen, xOffset + rightBorder + fix, yOffset + rowHeight * i + 0.5f * mm, xOffset + rightBorder + fix, yOffset + rowHeight * i + 0.5f * mm + (rowHeight - mm)); //右箇条書き間線
                 }
                 //pDataの上限を超えない場合
                 if ((pData.Length / pDataDimension - 1 >= currentRow)) { //pDataの行要素数を行数で割った値を取得し、取得したレコードの数に達しない場合の処理
 
                     //No
-                    e.Graphics.DrawString(pData[0, currentRow], f, blackbrush, xOffset + left, (yOffset + margin * i + 0.9f * cell), sfr);
+                    e.Graphics.DrawString(pData[0, currentRow], f, textbrush, xOffset + left, (yOffset + rowHeight * i + 0.9f * mm), sfr);
 
                     //主な文字列
                     if (pData[3, currentRow] == "S") {  //箇条書きの行は開始地点を枠少し右にずらす
-                        g.DrawString(pData[1, currentRow], f, blackbrush, new System.Drawing.RectangleF((int)(xOffset + xNum + mark), (int)(yOffset + margin * i + 0.9f * cell), width - (mark), margin - cell), sf);
+                        g.DrawString(pData[1, currentRow], f, textbrush, new System.Drawing.RectangleF((int)(xOffset + xNum + mark), (int)(yOffset + rowHeight * i + 0.9f * mm), width - (mark), rowHeight - mm), sf);
                     } else {
-                        g.DrawString(pData[1, currentRow], f, blackbrush, new System.Drawing.RectangleF((int)(xOffset + xNum), (int)(yOffset + margin * i + 0.9f * cell), width, margin - cell), sf);
+                        g.DrawString(pData[1, currentRow], f, textbrush, new System.Drawing.RectangleF((int)(xOffset + xNum), (int)(yOffset + rowHeight * i + 0.9f * mm), width, rowHeight - mm), sf);
                     }
 
                     //韻リストにチェックが入っている項目の場合チェック印をつける
                     if (pData[2, currentRow] == "True") {
-                        float fix2 = fix / cell / 4f;
+                        float fix2 = fix / mm / 4f;
                         Point[] DrawPoints;
                         if (pData[3, currentRow] == "S") {
                             DrawPoints = new Point[]{
-                            new System.Drawing.Point(Convert.ToInt32(xOffset + rightBorder + mark),Convert.ToInt32(yOffset + margin * i + 0.5f * cell + 1.5f * cell)),
-                            new System.Drawing.Point(Convert.ToInt32(xOffset + rightBorder + fix2 * cell + mark),Convert.ToInt32(yOffset + margin * i + 0.5f * cell + (margin - cell) - fix2 * cell)),
-                            new System.Drawing.Point(Convert.ToInt32(xOffset + rightBorder + fix + mark),Convert.ToInt32(yOffset + margin * i + 0.5f * cell))
+                            new System.Drawing.Point(Convert.ToInt32(xOffset + rightBorder + mark),Convert.ToInt32(yOffset + rowHeight * i + 0.5f * mm + 1.5f * mm)),
+                            new System.Drawing.Point(Convert.ToInt32(xOffset + rightBorder + fix2 * mm + mark),Convert.ToInt32(yOffset + rowHeight * i + 0.5f * mm + (rowHeight - mm) - fix2 * mm)),
+                            new System.Drawing.Point(Convert.ToInt32(xOffset + rightBorder + fix + mark),Convert.ToInt32(yOffset + rowHeight * i + 0.5f * mm))
                             };
                         } else {
                             DrawPoints = new Point[]{
-                            new System.Drawing.Point(Convert.ToInt32(xOffset + rightBorder),Convert.ToInt32(yOffset + margin * i + 0.5f * cell + 1.5f * cell)),
-                            new System.Drawing.Point(Convert.ToInt32(xOffset + rightBorder + fix2 * cell),Convert.ToInt32(yOffset + margin * i + 0.5f * cell + (margin - cell) - fix2 * cell)),
-                            new System.Drawing.Point(Convert.ToInt32(xOffset + rightBorder + fix),Convert.ToInt32(yOffset + margin * i + 0.5f * cell))
+                            new System.Drawing.Point(Convert.ToInt32(xOffset + rightBorder),Convert.ToInt32(yOffset + rowHeight * i + 0.5f * mm + 1.5f * mm)),
+                            new System.Drawing.Point(Convert.ToInt32(xOffset + rightBorder + fix2 * mm),Convert.ToInt32(yOffset + rowHeight * i + 0.5f * mm + (rowHeight - mm) - fix2 * mm)),
+                            new System.Drawing.Point(Convert.ToInt32(xOffset + rightBorder + fix),Convert.ToInt32(yOffset + rowHeight * i + 0.5f * mm))
                         };
                         }
                         g.DrawLines(redpen, DrawPoints);
