@@ -102,9 +102,9 @@ namespace PlanToDo
 			string strSQL = "";
 			//全件出力モードでは全データ、それ以外は特定IDのみを出力
 
-			SQLiteConnection cn4 = new SQLiteConnection();
-			cn4.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
-			cn4.Open();
+			SQLiteConnection cn = new SQLiteConnection();
+			cn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
+			cn.Open();
 			if (m)
 			{
 				strSQL = "SELECT * FROM TODOリスト ORDER BY 登録日, No, ID";
@@ -113,36 +113,36 @@ namespace PlanToDo
 			{
 				strSQL = "SELECT * FROM TODOリスト WHERE ID = " + sID;
 			}
-			SQLiteDataAdapter da4 = new SQLiteDataAdapter(strSQL, cn4);
-			DataSet ds4 = new DataSet();
-			DataTable dt4 = new DataTable();
-			da4.Fill(ds4, "M");
-			dt4 = ds4.Tables["M"];
+			SQLiteDataAdapter da = new SQLiteDataAdapter(strSQL, cn);
+			DataSet ds = new DataSet();
+			DataTable dt = new DataTable();
+			da.Fill(ds, "M");
+			dt = ds.Tables["M"];
 
-			if (dt4.Rows.Count > 0)
+			if (dt.Rows.Count > 0)
 			{
 				#region メインTable
 
-				DataRow dr4 = null;
+				DataRow dr = null;
 
-				DataSetToDo dsT4 = new DataSetToDo();
-				dsT4.dtCSV出力.Clear();
+				DataSetToDo dsT = new DataSetToDo();
+				dsT.dtCSV出力.Clear();
 
-				for (int i = 0; i < dt4.Rows.Count; i++)
+				for (int i = 0; i < dt.Rows.Count; i++)
 				{
-					dr4 = dt4.Rows[i];
+					dr = dt.Rows[i];
 
-					dsT4.dtCSV出力.Rows.Add(
-						Convert.ToString(dr4["ID"]),
-						Convert.ToString(dr4["予定ID"]),
-						Convert.ToString(dr4["No"]),
-						Convert.ToString(dr4["分類"]),
-						Convert.ToString(dr4["項目名"]),
-						Convert.ToString(dr4["登録日"]),
-						Convert.ToString(dr4["時刻"]),
-						Convert.ToString(dr4["進捗"]),
-						Convert.ToString(dr4["完了チェック"]),
-						Convert.ToString(dr4["完了日"]),
+					dsT.dtCSV出力.Rows.Add(
+						Convert.ToString(dr["ID"]),
+						Convert.ToString(dr["予定ID"]),
+						Convert.ToString(dr["No"]),
+						Convert.ToString(dr["分類"]),
+						Convert.ToString(dr["項目名"]),
+						Convert.ToString(dr["登録日"]),
+						Convert.ToString(dr["時刻"]),
+						Convert.ToString(dr["進捗"]),
+						Convert.ToString(dr["完了チェック"]),
+						Convert.ToString(dr["完了日"]),
 						"",
 						"",
 						"",
@@ -150,22 +150,22 @@ namespace PlanToDo
 						""
 					);
 
-					strSQL = "SELECT * FROM TODO詳細 WHERE ID = " + Convert.ToInt32(dr4["ID"]) + " ORDER BY No";
-					SQLiteDataAdapter oda = new SQLiteDataAdapter(strSQL, cn4);
+					strSQL = "SELECT * FROM TODO詳細 WHERE ID = " + Convert.ToInt32(dr["ID"]) + " ORDER BY No";
+					SQLiteDataAdapter oda = new SQLiteDataAdapter(strSQL, cn);
 					DataTable detail = new DataTable();
 
-					oda.Fill(ds4, "S");
-					detail = ds4.Tables["S"];
+					oda.Fill(ds, "S");
+					detail = ds.Tables["S"];
 
-					DataRow dr5 = null;
+					DataRow drDetail = null;
 
 					if (detail.Rows.Count > 0)
 					{
 						for (int j = 0; j < detail.Rows.Count; j++)
 						{
-							dr5 = detail.Rows[j];
-							dsT4.dtCSV出力.Rows.Add(
-								Convert.ToString(dr5["ID"]),
+							drDetail = detail.Rows[j];
+							dsT.dtCSV出力.Rows.Add(
+								Convert.ToString(drDetail["ID"]),
 								"",
 								"",
 								"",
@@ -175,11 +175,11 @@ namespace PlanToDo
 								"",
 								"",
 								"",
-								Convert.ToString(dr5["ID2"]),
-								Convert.ToString(dr5["No"]),
-								Convert.ToString(dr5["項目名"]),
-								Convert.ToString(dr5["完了チェック"]),
-								Convert.ToString(dr5["完了日"])
+								Convert.ToString(drDetail["ID2"]),
+								Convert.ToString(drDetail["No"]),
+								Convert.ToString(drDetail["項目名"]),
+								Convert.ToString(drDetail["完了チェック"]),
+								Convert.ToString(drDetail["完了日"])
 							);
 						}
 					}
@@ -198,12 +198,12 @@ namespace PlanToDo
 				System.IO.StreamWriter writer =
 					new System.IO.StreamWriter(this.txtエクスポートファイル名.Text, false, enc);
 				//CSVファイルの出力
-				int colCount = dsT4.dtCSV出力.Columns.Count;
+				int colCount = dsT.dtCSV出力.Columns.Count;
 				int lastColIndex = colCount - 1;
 				for (int i = 0; i < colCount; i++)
 				{
 					//ヘッダの取得
-					string field = dsT4.dtCSV出力.Columns[i].Caption;
+					string field = dsT.dtCSV出力.Columns[i].Caption;
 					//必要な場合のみ"で囲み、"を""に置換
 					if (field.IndexOf('"') > -1 ||
 						field.IndexOf(',') > -1 ||
@@ -227,7 +227,7 @@ namespace PlanToDo
 					}
 				}
 				writer.Write("\r\n");
-				foreach (DataRow row in dsT4.dtCSV出力.Rows)
+				foreach (DataRow row in dsT.dtCSV出力.Rows)
 				{
 					for (int i = 0; i < colCount; i++)
 					{
@@ -260,7 +260,7 @@ namespace PlanToDo
 				//閉じる
 				writer.Close();
 			}
-			cn4.Close();
+			cn.Close();
 		}
 
 		/// <summary>

@@ -112,61 +112,61 @@ namespace PlanToDo
 		/// </summary>
 		private void 新規登録()
 		{
-			SQLiteConnection cn9 = new SQLiteConnection();
-			cn9.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
+			SQLiteConnection cn = new SQLiteConnection();
+			cn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
 
 			//-----------------------------------------
 			string strSQL = "SELECT * FROM TODOパターン主項目";
 			//-----------------------------------------
-			SQLiteDataAdapter da9 = new SQLiteDataAdapter(strSQL, cn9);
-			SQLiteCommandBuilder cb9 = new SQLiteCommandBuilder(da9);
-			DataSet ds9 = new DataSet();
-			DataTable dt9 = new DataTable();
-			da9.Fill(ds9, "S");
-			dt9 = ds9.Tables["S"];
+			SQLiteDataAdapter da = new SQLiteDataAdapter(strSQL, cn);
+			SQLiteCommandBuilder cb = new SQLiteCommandBuilder(da);
+			DataSet ds = new DataSet();
+			DataTable dt = new DataTable();
+			da.Fill(ds, "S");
+			dt = ds.Tables["S"];
 
-			DataRow dr9 = null;
-			dr9 = dt9.NewRow();
+			DataRow dr = null;
+			dr = dt.NewRow();
 
 			id = MaxID() + 1;
-			dr9["ID"] = id;
-			dr9["No"] = MaxNo() + 1;
-			dr9["パターン名称"] = txt項目名.Text;
+			dr["ID"] = id;
+			dr["No"] = MaxNo() + 1;
+			dr["パターン名称"] = txt項目名.Text;
 
-			dt9.Rows.Add(dr9);
-			da9.Update(dt9);
-			cn9.Close();
+			dt.Rows.Add(dr);
+			da.Update(dt);
+			cn.Close();
 		}
 
 		private int MaxID()
 		{
 			int intID = 0;
 
-			SQLiteConnection cn3 = new SQLiteConnection();
-			cn3.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
+			SQLiteConnection cn = new SQLiteConnection();
+			cn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
 
 			//-----------------------------------------
 			string strSQL = "SELECT ID FROM TODOパターン主項目 ORDER BY ID DESC";
 			//-----------------------------------------
-			SQLiteDataAdapter da3 = new SQLiteDataAdapter(strSQL, cn3);
-			SQLiteCommandBuilder cb3 = new SQLiteCommandBuilder(da3);
-			DataSet ds3 = new DataSet();
-			DataTable dt3 = new DataTable();
-			da3.Fill(ds3, "S");
-			dt3 = ds3.Tables["S"];
+			SQLiteDataAdapter da = new SQLiteDataAdapter(strSQL, cn);
+			SQLiteCommandBuilder cb = new SQLiteCommandBuilder(da);
+			DataSet ds = new DataSet();
+			DataTable dt = new DataTable();
+			da.Fill(ds, "S");
+			dt = ds.Tables["S"];
 
-			DataRow dr3 = null;
-			if (dt3.Rows.Count == 0)
+			DataRow dr = null;
+			if (dt.Rows.Count == 0)
 			{
 				intID = 0;
 			}
 			else
 			{
-				dr3 = dt3.Rows[0];
-				intID = Convert.ToInt32(dr3["ID"]);
+				dr = dt.Rows[0];
+				intID = Convert.ToInt32(dr["ID"]);
 			}
 
-			cn3.Close();
+			cn.Close();
 			return intID;
 		}
 
@@ -174,31 +174,31 @@ namespace PlanToDo
 		{
 			int intNo = 0;
 
-			SQLiteConnection cn3 = new SQLiteConnection();
-			cn3.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
+			SQLiteConnection cn = new SQLiteConnection();
+			cn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
 
 			//-----------------------------------------
 			string strSQL = "SELECT No FROM TODOパターン主項目 ORDER BY No DESC";
 			//-----------------------------------------
-			SQLiteDataAdapter da3 = new SQLiteDataAdapter(strSQL, cn3);
-			SQLiteCommandBuilder cb3 = new SQLiteCommandBuilder(da3);
-			DataSet ds3 = new DataSet();
-			DataTable dt3 = new DataTable();
-			da3.Fill(ds3, "S");
-			dt3 = ds3.Tables["S"];
+			SQLiteDataAdapter da = new SQLiteDataAdapter(strSQL, cn);
+			SQLiteCommandBuilder cb = new SQLiteCommandBuilder(da);
+			DataSet ds = new DataSet();
+			DataTable dt = new DataTable();
+			da.Fill(ds, "S");
+			dt = ds.Tables["S"];
 
-			DataRow dr3 = null;
-			if (dt3.Rows.Count == 0)
+			DataRow dr = null;
+			if (dt.Rows.Count == 0)
 			{
 				intNo = 0;
 			}
 			else
 			{
-				dr3 = dt3.Rows[0];
-				intNo = Convert.ToInt32(dr3["No"]);
+				dr = dt.Rows[0];
+				intNo = Convert.ToInt32(dr["No"]);
 			}
 
-			cn3.Close();
+			cn.Close();
 			return intNo;
 		}
 
@@ -223,27 +223,27 @@ namespace PlanToDo
 		/// </summary>
 		private void 更新登録()
 		{
-			SQLiteConnection cn9 = new SQLiteConnection();
-			cn9.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
+			SQLiteConnection cn = new SQLiteConnection();
+			cn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
 
 			//-----------------------------------------
 			string strSQL = "SELECT * FROM TODOパターン主項目 WHERE ID = " + id;
 			//-----------------------------------------
-			SQLiteDataAdapter da9 = new SQLiteDataAdapter(strSQL, cn9);
-			SQLiteCommandBuilder cb9 = new SQLiteCommandBuilder(da9);
-			DataSet ds9 = new DataSet();
-			DataTable dt9 = new DataTable();
-			da9.Fill(ds9, "S");
-			dt9 = ds9.Tables["S"];
+			SQLiteDataAdapter da = new SQLiteDataAdapter(strSQL, cn);
+			SQLiteCommandBuilder cb = new SQLiteCommandBuilder(da);
+			DataSet ds = new DataSet();
+			DataTable dt = new DataTable();
+			da.Fill(ds, "S");
+			dt = ds.Tables["S"];
 
-			DataRow dr9 = null;
-			if (dt9.Rows.Count == 1)
+			DataRow dr = null;
+			if (dt.Rows.Count == 1)
 			{
-				dr9 = dt9.Rows[0];
-				dr9["パターン名称"] = txt項目名.Text;
-				da9.Update(dt9);
+				dr = dt.Rows[0];
+				dr["パターン名称"] = txt項目名.Text;
+				da.Update(dt);
 			}
-			cn9.Close();
+			cn.Close();
 		}
 	}
 }

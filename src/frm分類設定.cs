@@ -23,11 +23,11 @@ namespace PlanToDo
 
         private void 表示()
         {
-            System.Data.SQLite.SQLiteConnection m_Conn = new System.Data.SQLite.SQLiteConnection();
-            m_Conn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
+            System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection();
+            conn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
 
             string sql = "SELECT * FROM TODO分類 ORDER BY No";
-            System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(sql, m_Conn);
+            System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(sql, conn);
             System.Data.SQLite.SQLiteCommandBuilder commandBuilder = new System.Data.SQLite.SQLiteCommandBuilder(dataAdapter);
 
             DataSet ds = new DataSet();
@@ -36,7 +36,7 @@ namespace PlanToDo
             DataTable dt = new DataTable();
             dt = ds.Tables["S"];
             dgv分類.DataSource = dt;
-            m_Conn.Close();
+            conn.Close();
         }
 
         private void 新規ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -108,11 +108,11 @@ namespace PlanToDo
             iNo = Convert.ToInt32(dgv分類["No", dgv分類.CurrentRow.Index].Value);
             iNo1 = Convert.ToInt32(dgv分類["No", dgv分類.CurrentRow.Index - 1].Value);
 
-            System.Data.SQLite.SQLiteConnection m_Conn = new System.Data.SQLite.SQLiteConnection();
-            m_Conn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
-            m_Conn.Open();
+            System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection();
+            conn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
+            conn.Open();
             string SQL = "SELECT * FROM TODO分類 WHERE ID = @ID";
-            System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(SQL, m_Conn);
+            System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(SQL, conn);
             dataAdapter.SelectCommand.Parameters.AddWithValue("@ID", iID);
             System.Data.SQLite.SQLiteCommandBuilder commandBuilder = new System.Data.SQLite.SQLiteCommandBuilder(dataAdapter);
 
@@ -128,7 +128,7 @@ namespace PlanToDo
             dataAdapter.Update(dt);
 
             SQL = "SELECT * FROM TODO分類 WHERE ID = @ID";
-            dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(SQL, m_Conn);
+            dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(SQL, conn);
             dataAdapter.SelectCommand.Parameters.AddWithValue("@ID", iID1);
             commandBuilder = new System.Data.SQLite.SQLiteCommandBuilder(dataAdapter);
 
@@ -139,7 +139,7 @@ namespace PlanToDo
             r1["No"] = iNo;
             dataAdapter.Update(dt1);
 
-            m_Conn.Close();
+            conn.Close();
             表示();
             IDの行へ移動(iID);
         }
@@ -164,11 +164,11 @@ namespace PlanToDo
             iNo = Convert.ToInt32(dgv分類["No", dgv分類.CurrentRow.Index].Value);
             iNo1 = Convert.ToInt32(dgv分類["No", dgv分類.CurrentRow.Index + 1].Value);
 
-            System.Data.SQLite.SQLiteConnection m_Conn = new System.Data.SQLite.SQLiteConnection();
-            m_Conn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
-            m_Conn.Open();
+            System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection();
+            conn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
+            conn.Open();
             string SQL = "SELECT * FROM TODO分類 WHERE ID = @ID";
-            System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(SQL, m_Conn);
+            System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(SQL, conn);
             dataAdapter.SelectCommand.Parameters.AddWithValue("@ID", iID);
             System.Data.SQLite.SQLiteCommandBuilder commandBuilder = new System.Data.SQLite.SQLiteCommandBuilder(dataAdapter);
 
@@ -184,7 +184,7 @@ namespace PlanToDo
             dataAdapter.Update(dt);
 
             SQL = "SELECT * FROM TODO分類 WHERE ID = @ID";
-            dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(SQL, m_Conn);
+            dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(SQL, conn);
             dataAdapter.SelectCommand.Parameters.AddWithValue("@ID", iID1);
             commandBuilder = new System.Data.SQLite.SQLiteCommandBuilder(dataAdapter);
 
@@ -195,7 +195,7 @@ namespace PlanToDo
             r1["No"] = iNo;
             dataAdapter.Update(dt1);
 
-            m_Conn.Close();
+            conn.Close();
             表示();
             IDの行へ移動(iID);
         }
@@ -266,10 +266,10 @@ namespace PlanToDo
                 if (blnResult == false)
                     return;
 
-                System.Data.SQLite.SQLiteConnection m_Conn = new System.Data.SQLite.SQLiteConnection();
-                m_Conn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
+                System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection();
+                conn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
                 string sql = "SELECT * FROM TODOリスト WHERE 分類 = @ID";
-                System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(sql, m_Conn);
+                System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(sql, conn);
                 dataAdapter.SelectCommand.Parameters.AddWithValue("@ID", iID);
                 System.Data.SQLite.SQLiteCommandBuilder commandBuilder = new System.Data.SQLite.SQLiteCommandBuilder(dataAdapter);
                 DataSet ds = new DataSet();
@@ -284,7 +284,7 @@ namespace PlanToDo
                 {
                     r = dt.Rows[i];
                     sql = "SELECT * FROM TODO詳細 WHERE ID = @ID";
-                    System.Data.SQLite.SQLiteDataAdapter dataAdapter1 = new System.Data.SQLite.SQLiteDataAdapter(sql, m_Conn);
+                    System.Data.SQLite.SQLiteDataAdapter dataAdapter1 = new System.Data.SQLite.SQLiteDataAdapter(sql, conn);
                     dataAdapter1.SelectCommand.Parameters.AddWithValue("@ID", Convert.ToInt32(r["ID"]));
                     System.Data.SQLite.SQLiteCommandBuilder commandBuilder1 = new System.Data.SQLite.SQLiteCommandBuilder(dataAdapter1);
                     dataAdapter1.Fill(ds, "S");
@@ -307,7 +307,7 @@ namespace PlanToDo
                 }
                 // TODO分類の対象データを削除
                 sql = "SELECT * FROM TODO分類 WHERE ID = @ID";
-                dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(sql, m_Conn);
+                dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(sql, conn);
                 dataAdapter.SelectCommand.Parameters.AddWithValue("@ID", iID);
                 commandBuilder = new System.Data.SQLite.SQLiteCommandBuilder(dataAdapter);
                 dataAdapter.Fill(ds, "B");
@@ -320,15 +320,15 @@ namespace PlanToDo
                     rB.Delete();
                     dataAdapter.Update(dtB);
                 }
-                m_Conn.Close();
+                conn.Close();
 
             }
             if (完了cnt == 0 && 未完了cnt == 0)
             {
-                System.Data.SQLite.SQLiteConnection m_Conn = new System.Data.SQLite.SQLiteConnection();
-                m_Conn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
+                System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection();
+                conn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
                 string sql = "SELECT * FROM TODO分類 WHERE ID = @ID";
-                System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(sql, m_Conn);
+                System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(sql, conn);
                 dataAdapter.SelectCommand.Parameters.AddWithValue("@ID", iID);
                 System.Data.SQLite.SQLiteCommandBuilder commandBuilder = new System.Data.SQLite.SQLiteCommandBuilder(dataAdapter);
                 DataSet ds = new DataSet();
@@ -342,7 +342,7 @@ namespace PlanToDo
                     rB.Delete();
                     dataAdapter.Update(dtB);
                 }
-                m_Conn.Close();
+                conn.Close();
             }
             No整理();
             表示();
@@ -350,11 +350,11 @@ namespace PlanToDo
 
         private void No整理()
         {
-            System.Data.SQLite.SQLiteConnection m_Conn = new System.Data.SQLite.SQLiteConnection();
-            m_Conn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
+            System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection();
+            conn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
 
             string sql = "SELECT * FROM TODO分類 ORDER BY No";
-            System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(sql, m_Conn);
+            System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(sql, conn);
             System.Data.SQLite.SQLiteCommandBuilder commandBuilder = new System.Data.SQLite.SQLiteCommandBuilder(dataAdapter);
 
             DataSet ds = new DataSet();
@@ -375,17 +375,17 @@ namespace PlanToDo
 
             }
 
-            m_Conn.Close();
+            conn.Close();
 
         }
 
         private int 完了データ数(int sID)
         {
             int cnt;
-            System.Data.SQLite.SQLiteConnection m_Conn = new System.Data.SQLite.SQLiteConnection();
-            m_Conn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
+            System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection();
+            conn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
             string sql = "SELECT * FROM TODOリスト WHERE 分類 = @ID AND 完了チェック = 'True'";
-            System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(sql, m_Conn);
+            System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(sql, conn);
             dataAdapter.SelectCommand.Parameters.AddWithValue("@ID", sID);
             System.Data.SQLite.SQLiteCommandBuilder commandBuilder = new System.Data.SQLite.SQLiteCommandBuilder(dataAdapter);
             DataSet ds = new DataSet();
@@ -394,17 +394,17 @@ namespace PlanToDo
             dt = ds.Tables["S"];
 
             cnt = dt.Rows.Count;
-            m_Conn.Close();
+            conn.Close();
             return cnt;
         }
 
         private int 未完了データ数(int sID)
         {
             int cnt;
-            System.Data.SQLite.SQLiteConnection m_Conn = new System.Data.SQLite.SQLiteConnection();
-            m_Conn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
+            System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection();
+            conn.ConnectionString = Properties.Settings.Default.SQLiteConnectionString;
             string sql = "SELECT * FROM TODOリスト WHERE 分類 = @ID AND 完了チェック = 'False'";
-            System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(sql, m_Conn);
+            System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(sql, conn);
             dataAdapter.SelectCommand.Parameters.AddWithValue("@ID", sID);
             System.Data.SQLite.SQLiteCommandBuilder commandBuilder = new System.Data.SQLite.SQLiteCommandBuilder(dataAdapter);
             DataSet ds = new DataSet();
@@ -413,7 +413,7 @@ namespace PlanToDo
             dt = ds.Tables["S"];
 
             cnt = dt.Rows.Count;
-            m_Conn.Close();
+            conn.Close();
             return cnt;
         }
 

@@ -160,12 +160,12 @@ namespace PlanToDo
             string S = "SELECT * FROM TODO詳細";
             SQLiteDataAdapter salda = new SQLiteDataAdapter(S, cn);
             SQLiteCommandBuilder cmdb = new SQLiteCommandBuilder(salda);
-            DataSet KE = new DataSet();
-            salda.Fill(KE, "S");
-            DataTable b = new DataTable();
-            b = KE.Tables["S"];
+            DataSet ds = new DataSet();
+            salda.Fill(ds, "S");
+            DataTable dt = new DataTable();
+            dt = ds.Tables["S"];
             DataRow wr_row = null;
-            wr_row = b.NewRow();
+            wr_row = dt.NewRow();
             wr_row["ID"] = this.ID;
             this.ID2 = this.MaxID2(this.ID) + 1;
             wr_row["ID2"] = this.ID2;
@@ -175,9 +175,9 @@ namespace PlanToDo
             wr_row["完了日"] = "";
             wr_row["文字色"] = this.文字色;
             wr_row["背景色"] = this.背景色;
-            b.Rows.Add(wr_row);
+            dt.Rows.Add(wr_row);
 
-            salda.Update(b);
+            salda.Update(dt);
             cn.Close();
         }
         private int MaxID2(int ID)
@@ -189,19 +189,19 @@ namespace PlanToDo
             SQLiteDataAdapter salda = new SQLiteDataAdapter(S, cn);
             salda.SelectCommand.Parameters.AddWithValue("@ID", ID);
             SQLiteCommandBuilder cmdb = new SQLiteCommandBuilder(salda);
-            DataSet KE = new DataSet();
-            salda.Fill(KE, "S");
-            DataTable b = new DataTable();
-            b = KE.Tables["S"];
+            DataSet ds = new DataSet();
+            salda.Fill(ds, "S");
+            DataTable dt = new DataTable();
+            dt = ds.Tables["S"];
             DataRow wr_row = null;
-            if (b.Rows.Count == 0)
+            if (dt.Rows.Count == 0)
             {
                 n = 0;
             }
             else
             {
                 // レコードを取得します
-                wr_row = b.Rows[0];
+                wr_row = dt.Rows[0];
                 n = Convert.ToInt32(wr_row["ID2"]);
             }
             cn.Close();
@@ -216,19 +216,19 @@ namespace PlanToDo
             SQLiteDataAdapter salda = new SQLiteDataAdapter(S, cn);
             salda.SelectCommand.Parameters.AddWithValue("@ID", ID);
             SQLiteCommandBuilder cmdb = new SQLiteCommandBuilder(salda);
-            DataSet KE = new DataSet();
-            salda.Fill(KE, "S");
-            DataTable b = new DataTable();
-            b = KE.Tables["S"];
+            DataSet ds = new DataSet();
+            salda.Fill(ds, "S");
+            DataTable dt = new DataTable();
+            dt = ds.Tables["S"];
             DataRow wr_row = null;
-            if (b.Rows.Count == 0)
+            if (dt.Rows.Count == 0)
             {
                 n = 0;
             }
             else
             {
                 // レコードを取得します
-                wr_row = b.Rows[0];
+                wr_row = dt.Rows[0];
                 if (wr_row["No"] == DBNull.Value)
                 {
                     n = 0;
