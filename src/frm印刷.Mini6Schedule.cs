@@ -173,8 +173,8 @@ namespace PlanToDo
                 //スケジュール
                 int iN = スケジュール件数(pData[currentPage, i + 1]);
                 string[,] dataX = スケジュールデータ(pData[currentPage, i + 1]);
-                string NowMark = "";
-                int iMarkType = 0;
+                string strMemo = "";
+                int iLineCount = 0;
 
                 DStart = new System.DateTime(D.Year, D.Month, D.Day, 8, 0, 0);
                 DateTime DEnd = new System.DateTime(D.AddDays(1).Year, D.AddDays(1).Month, D.AddDays(1).Day, 00, 00, 0);
@@ -189,11 +189,11 @@ namespace PlanToDo
                     {
                         if (dataX[y, 0] == "True")
                         {
-                            NowMark = "■" + dataX[y, 2] + " " + NowMark;
+                            strMemo = "■" + dataX[y, 2] + " " + strMemo;
                         }
                         else
                         {
-                            NowMark = "□" + dataX[y, 2] + " " + NowMark;
+                            strMemo = "□" + dataX[y, 2] + " " + strMemo;
                         }
                     }
                     else
@@ -210,9 +210,9 @@ namespace PlanToDo
                             if (DItem.ToString("mm") == "00" || DItem.ToString("mm") == "30")
                             {
                                 g.DrawString(dataX[y, 2], drawFont, drawBrush2, new RectangleF(MarginHorizontal + (int)fIStart - 0.2F * fUnit, (int)MarginVertical + iRowH * i + 2 * fUnit, fRight - fIStart - MarginHorizontal, iRowH - drawFont.GetHeight(g) - 2 * fUnit), tFormat);
-                                iMarkType = (int)(sizeF.Width / (fRight - fIStart - MarginHorizontal - 0.2F * fUnit)) + 1;
-                                float fH = MarginVertical + iRowH * i + 2 * fUnit + iMarkType * drawFont.GetHeight(g);
-                                if (-2 * fUnit - drawFont.GetHeight(g) + iRowH + 0.5f * fUnit < MarginVertical + iRowH * i + 2 * fUnit + iMarkType * drawFont.GetHeight(g) - (MarginVertical + iRowH * i + 1.6f * fUnit))
+                                iLineCount = (int)(sizeF.Width / (fRight - fIStart - MarginHorizontal - 0.2F * fUnit)) + 1;
+                                float fH = MarginVertical + iRowH * i + 2 * fUnit + iLineCount * drawFont.GetHeight(g);
+                                if (-2 * fUnit - drawFont.GetHeight(g) + iRowH + 0.5f * fUnit < MarginVertical + iRowH * i + 2 * fUnit + iLineCount * drawFont.GetHeight(g) - (MarginVertical + iRowH * i + 1.6f * fUnit))
                                 {
                                     fH = MarginVertical + iRowH * i + 1.6f * fUnit + -2 * fUnit - drawFont.GetHeight(g) + iRowH + 0.5f * fUnit;
                                 }
@@ -233,9 +233,9 @@ namespace PlanToDo
                             else
                             {
                                 g.DrawString(DItem.ToString("H:mm") + dataX[y, 2], drawFont, drawBrush2, new RectangleF(MarginHorizontal + (int)fIStart - 0.2F * fUnit, (int)MarginVertical + iRowH * i + 2 * fUnit, fRight - fIStart - MarginHorizontal, iRowH - drawFont.GetHeight(g) - 2 * fUnit), tFormat);
-                                iMarkType = (int)(sizeF.Width / (fRight - fIStart - MarginHorizontal - 0.2F * fUnit)) + 1;
-                                float fH = MarginVertical + iRowH * i + 2 * fUnit + iMarkType * drawFont.GetHeight(g);
-                                if (-2 * fUnit - drawFont.GetHeight(g) + iRowH + 0.5f * fUnit < MarginVertical + iRowH * i + 2 * fUnit + iMarkType * drawFont.GetHeight(g) - (MarginVertical + iRowH * i + 1.6f * fUnit))
+                                iLineCount = (int)(sizeF.Width / (fRight - fIStart - MarginHorizontal - 0.2F * fUnit)) + 1;
+                                float fH = MarginVertical + iRowH * i + 2 * fUnit + iLineCount * drawFont.GetHeight(g);
+                                if (-2 * fUnit - drawFont.GetHeight(g) + iRowH + 0.5f * fUnit < MarginVertical + iRowH * i + 2 * fUnit + iLineCount * drawFont.GetHeight(g) - (MarginVertical + iRowH * i + 1.6f * fUnit))
                                 {
                                     fH = MarginVertical + iRowH * i + 1.6f * fUnit + -2 * fUnit - drawFont.GetHeight(g) + iRowH + 0.5f * fUnit;
                                 }
@@ -267,11 +267,11 @@ namespace PlanToDo
                         strPrevTime = dataX[y, 1];
                     }
                 }
-                if (NowMark != "")
+                if (strMemo != "")
                 {
                     //スケジュール注記
                     g.DrawString(
-                        NowMark,
+                        strMemo,
                         drawFont,
                         drawBrush2,
                         new RectangleF(MarginHorizontal + iSep1 + 0.2F * fUnit, MarginVertical + iRowH * i + iRowH - drawFont.GetHeight(g), iWidth - iSep1 + 1 * fUnit, drawFont.GetHeight(g)),
